@@ -4,6 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 using System.Resources;
+using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListBar;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DormeVan.WinMain.Libs;
 using DormeVan.WinStat.Libs;
 using System.Data.SqlClient;
 using DormeVan.Client.WebSvc.MainSvc;
@@ -25,9 +24,9 @@ namespace DormeVan.WinStat.UserControls
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
 		private Infragistics.Win.UltraWinEditors.UltraOptionSet UOSDateManner;
-		private PELNENOComLib.DateTimeEditor UDTEBegDate;
-		private PELNENOComLib.DateTimeEditor UDTEEndDate;
-		private PELNENOComLib.DateTimeEditor UDTEFundEndDate;
+		private LHHComLib.DateTimeEditor UDTEBegDate;
+		private LHHComLib.DateTimeEditor UDTEEndDate;
+		private LHHComLib.DateTimeEditor UDTEFundEndDate;
 		/// <summary>
 		/// 必需的设计器变量。
 		/// </summary>
@@ -78,14 +77,14 @@ namespace DormeVan.WinStat.UserControls
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
-            this.UDTEEndDate = new PELNENOComLib.DateTimeEditor();
-            this.UDTEBegDate = new PELNENOComLib.DateTimeEditor();
+            this.UDTEEndDate = new LHHComLib.DateTimeEditor();
+            this.UDTEBegDate = new LHHComLib.DateTimeEditor();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.UOSDateManner = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
             this.UOSJobStatus = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.UDTEFundEndDate = new PELNENOComLib.DateTimeEditor();
+            this.UDTEFundEndDate = new LHHComLib.DateTimeEditor();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             ((System.ComponentModel.ISupportInitialize)(this.UDTEEndDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UDTEBegDate)).BeginInit();

@@ -77,13 +77,14 @@ namespace DormeVan.Client.WebSvc.MainSvc
 			return Filters(Regex.IsMatch(where ?? "", @"\bFundDate\b") ? "VAccount" : "StatJob", Where(where), filterColumn);
 		}
 
-		// Table "File": containers, weight, volume and profit per branch and sales of the selected jobs; ProfitRate/TRate = share of the total in %.
+		// Table "File": containers (TEU), air weight, LCL volume and profit per branch and sales of the selected jobs; ProfitRate/TRate = share of the total in %.
 		public DataSet GetStatSales(string where, DataSet filter)
 		{
 			var args = new List<object>();
 			string src = "(SELECT * FROM StatJob " + Where(where) + FilterCond(filter, args) + ")";
 			var t = Query("File", "SELECT b.BranchShort AS Branch, o.OperatorName AS Sales, j.BranchID, j.SalesID, SUM(j.ContainerSumT) AS T,"
-				+ " SUM(j.GrossWeight) AS GrossWeight, SUM(j.Measurement) AS Measurement, round(SUM(j.GrossProfit),2) AS ProfitCONVERT,"
+				+ " TOTAL(CASE WHEN j.TransitTypeID='Air' THEN j.GrossWeight END) AS GrossWeight,"
+				+ " TOTAL(CASE WHEN j.TransitTypeID<>'Air' AND j.TransitModeID='LCL' THEN j.Measurement END) AS Measurement, round(SUM(j.GrossProfit),2) AS ProfitCONVERT,"
 				+ " round(100.0*SUM(j.GrossProfit)/NULLIF(s.P,0),2) AS ProfitRate, round(100.0*SUM(j.ContainerSumT)/NULLIF(s.T,0),2) AS TRate"
 				+ " FROM " + src + " j CROSS JOIN (SELECT SUM(GrossProfit) AS P, SUM(ContainerSumT) AS T FROM " + src + ") s"
 				+ " LEFT JOIN Branch b ON b.BranchID=j.BranchID LEFT JOIN Operator o ON o.OperatorID=j.SalesID"

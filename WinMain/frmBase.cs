@@ -25,6 +25,12 @@ namespace DormeVan.WinMain
 			rpt.DataSource = ds;
 			rpt.DataMember = member;
 			rpt.Run();
+			ShowReport(rpt);
+		}
+
+		// Shows the report's pages in a viewer window.
+		protected void ShowReport(ActiveReport rpt)
+		{
 			DataDynamics.ActiveReports.Viewer.Viewer viewer = new DataDynamics.ActiveReports.Viewer.Viewer();
 			viewer.Dock = DockStyle.Fill;
 			viewer.Document = rpt.Document;

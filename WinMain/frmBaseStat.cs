@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using DataDynamics.ActiveReports;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinEditors;
@@ -12,7 +14,7 @@ using Infragistics.Win.UltraWinTabControl;
 namespace DormeVan.WinMain
 {
 	// Base of the chart screens: the date range in groupBox1, a chart tab and a list tab, and the buttons.
-	// Subclasses handle UBStat; the base closes, exports, sets the list's columns and prints the list.
+	// Subclasses handle UBStat; the base closes, exports, sets the list's columns and prints the chart or the list, whichever tab is shown.
 	public class frmBaseStat : frmBase
 	{
 		protected GroupBox groupBox1;
@@ -57,7 +59,7 @@ namespace DormeVan.WinMain
 			UBClose.Click += delegate { Close(); };
 			UBExport.Click += delegate { Helper.DoUGExport(UGGrid); };
 			UBSet.Click += delegate { Helper.DoUGSet(UGGrid, new Hashtable()); };
-			UBPrint.Click += delegate { PrintGrid(); };
+			UBPrint.Click += delegate { if (UTCStat.SelectedTab.TabPage == ultraTabPageControl1) PrintChart(); else PrintGrid(); };
 		}
 
 		static T Add<T>(T ctl, Control parent, string name, string text, int x, int y, int w, int h) where T : Control
@@ -81,7 +83,7 @@ namespace DormeVan.WinMain
 			base.OnLoad(e);
 		}
 
-		// Prints the rows of the list (the statistics result), every column.
+		// Prints the rows of the list (the statistics result) as the list shows them: its visible columns, in order, with their captions.
 		void PrintGrid()
 		{
 			DataView dv = UGGrid.DataSource as DataView;
@@ -92,9 +94,45 @@ namespace DormeVan.WinMain
 				return;
 			}
 			t.TableName = "File";
+			List<UltraGridColumn> cols = new List<UltraGridColumn>(UGGrid.DisplayLayout.Bands[0].Columns);
+			cols.Sort((a, b) => a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition));
+			foreach (UltraGridColumn c in cols)
+				if (c.Hidden && t.Columns.Contains(c.Key)) t.Columns.Remove(c.Key);
+				else if (t.Columns.Contains(c.Key)) { t.Columns[c.Key].Caption = c.Header.Caption; t.Columns[c.Key].SetOrdinal(t.Columns.Count - 1); }
 			DataSet ds = new DataSet();
 			ds.Tables.Add(t);
 			PrintFile(null, ds, "File");
+		}
+
+		// Prints the chart as drawn (the rows it shows, its type and pie column) on one landscape page under the screen's title.
+		void PrintChart()
+		{
+			if (UCChart.Data.DataSource == null)
+			{
+				Helper.MsgInformation("没有可打印的数据，请先统计！");
+				return;
+			}
+			Bitmap page = new Bitmap(1123, 794);
+			using (UltraChart c = new UltraChart())
+			using (Bitmap img = new Bitmap(1043, 660))
+			using (Graphics g = Graphics.FromImage(page))
+			using (Font big = new Font(Font.FontFamily, 16F, FontStyle.Bold))
+			{
+				c.ChartType = UCChart.ChartType;
+				c.Text = UCChart.Text;
+				c.PieChart.ColumnIndex = UCChart.PieChart.ColumnIndex;
+				c.Bounds = new Rectangle(Point.Empty, img.Size);
+				c.Data.DataSource = UCChart.Data.DataSource;
+				c.Data.DataBind();
+				c.DrawToBitmap(img, c.Bounds);
+				g.Clear(Color.White);
+				TextRenderer.DrawText(g, Text, big, new Rectangle(0, 40, page.Width, 40), Color.Black, TextFormatFlags.HorizontalCenter);
+				g.DrawImage(img, 40, 94);
+			}
+			ActiveReport rpt = new ActiveReport();
+			rpt.Title = Text;
+			rpt.Document.Pages.Add(page);
+			ShowReport(rpt);
 		}
 	}
 }

@@ -33,12 +33,13 @@ namespace Infragistics.Win.UltraWinEditors
 				setting = true;
 				try { if (!isNull) base.Value = Convert.ToDateTime(value); } finally { setting = false; }
 				ShowNull();
-				if (wasNull != isNull || old != base.Value) OnValueChanged(EventArgs.Empty);
+				if (wasNull != isNull || old != base.Value) base.OnValueChanged(EventArgs.Empty);
 			}
 		}
 		public DateTime DateTime { get { return base.Value; } set { Value = value; } }
 		void ShowNull() { CustomFormat = isNull ? " " : DateFormat; }
 		protected override void OnValueChanged(EventArgs e) { if (setting) return; if (isNull && Focused) { isNull = false; ShowNull(); } base.OnValueChanged(e); }
+		protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) { Value = null; e.Handled = true; } base.OnKeyDown(e); }
 		public void BeginInit() { }
 		public void EndInit() { }
 	}

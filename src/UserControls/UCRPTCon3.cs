@@ -129,7 +129,6 @@ namespace DormeVan.WinStat.UserControls
 																					  valueListItem2,
 																					  valueListItem3});
 			this.UOSCJobStatus.ItemSpacingHorizontal = 11;
-			this.UOSCJobStatus.ItemSpacingVertical = 5;
 			this.UOSCJobStatus.Location = new System.Drawing.Point(168, 2);
 			this.UOSCJobStatus.Name = "UOSCJobStatus";
 			this.UOSCJobStatus.Size = new System.Drawing.Size(76, 56);

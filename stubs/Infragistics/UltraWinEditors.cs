@@ -33,12 +33,14 @@ namespace Infragistics.Win.UltraWinEditors
 				setting = true;
 				try { if (!isNull) base.Value = Convert.ToDateTime(value); } finally { setting = false; }
 				ShowNull();
-				if (wasNull != isNull || old != base.Value) OnValueChanged(EventArgs.Empty);
+				if (wasNull != isNull || old != base.Value) base.OnValueChanged(EventArgs.Empty);
 			}
 		}
 		public DateTime DateTime { get { return base.Value; } set { Value = value; } }
-		void ShowNull() { CustomFormat = isNull ? " " : DateFormat; }
+		void ShowNull() { CustomFormat = isNull ? " " : DateFormat; Invalidate(); }
 		protected override void OnValueChanged(EventArgs e) { if (setting) return; if (isNull && Focused) { isNull = false; ShowNull(); } base.OnValueChanged(e); }
+		// Delete or Backspace empties the editor, as clearing the real editor's text does.
+		protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) { Value = null; e.Handled = true; } else base.OnKeyDown(e); }
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -95,7 +97,7 @@ namespace Infragistics.Win.UltraWinEditors
 			{
 				c.Text = Items[(int)c.Tag].DisplayText ?? Convert.ToString(Items[(int)c.Tag].DataValue);
 				Size s = c.PreferredSize;
-				if (x > 0 && x + s.Width > ClientSize.Width) { x = 0; y += rowH + ItemSpacingVertical; rowH = 0; }
+				if (x > 0 && x + s.Width > ClientSize.Width && y + rowH + ItemSpacingVertical < ClientSize.Height) { x = 0; y += rowH + ItemSpacingVertical; rowH = 0; }
 				c.SetBounds(x, y, s.Width, s.Height);
 				x += s.Width + ItemSpacingHorizontal; rowH = Math.Max(rowH, s.Height);
 			}

@@ -219,7 +219,7 @@ INSERT INTO SecuObj(SecuObjID,SecuObjCatalogID,SecuObjType,ParentID,SecuObjKey,S
 	'FundDate BETWEEN ''^FundBegDate^'' AND ''^FundEndDate^''','RptAccount','SalesID|业务员|CoagentID|结算单位',
 	'1|UOSDateManner(SettleFlagDate:CreateTime:ClosingDate),UOSJobStatus(All:Finish:Normal)'),
 ('C202','CtrlItem','frmStatCenter.ULB','CG2','C202','应收应付余额','Open balances',2,
-	'AccountTime <= ''^FundEndDate^'' AND (FundDate IS NULL OR FundDate > ''^FundEndDate^'')',NULL,'RptAccount','CoagentID|结算单位|BalanceDirectionID|收付','5|'),
+	'AccountTime <= ''^FundEndDate^'' AND (FundDate IS NULL OR FundDate > ''^FundEndDate^'')','AccountBranchID=''^AccountBranchID^''','RptAccount','CoagentID|结算单位|BalanceDirectionID|收付','5|'),
 ('C203','CtrlItem','frmStatCenter.ULB','CG2','C203','费用明细统计','Fee lines',3,
 	'dt BETWEEN ''^BegDate^'' AND ''^EndDate^''',NULL,'RptJobFee','FeeTypeID|费用|CoagentID|结算单位|MoneyTypeID|币种','7|'),
 ('C301','CtrlItem','frmStatCenter.ULB','CG3','C301','报关业务统计','Customs jobs',1,
@@ -255,6 +255,12 @@ INSERT INTO Template(TemplateID,TemplateTypeID,SecuObjID,TemplateDesc,IsDefault,
 ('T1','StatReport','C101','作业毛利明细',1,'1'),('T2','StatReport','C201','销售回款统计',1,'1'),('T3','StatReport','R101','作业毛利表',1,'1'),
 ('T4','StatReport','R101','作业毛利表(简)',0,'1'),('T5','StatReport','R203','账龄分析表',1,'1'),('T6','StatSales',NULL,'箱量统计表',1,'1'),
 ('T7','StatVAcct',NULL,'应收应付统计表',1,'1'),('T8','StatJob',NULL,'作业清单',1,'1'),('T9','StatJobBal',NULL,'作业费用清单',1,'1');
+-- frmStatCenter: a print template for every item (C101 has two), and the fee lines restricted to the operator's branch.
+INSERT INTO Template(TemplateID,TemplateTypeID,SecuObjID,TemplateDesc,IsDefault,VersionNumber) VALUES
+('TC101','StatReport','C101','作业毛利明细(简)',0,'1'),('TC102','StatReport','C102','截关作业统计',1,'1'),('TC103','StatReport','C103','业务量统计',1,'1'),
+('TC104','StatReport','C104','拖车业务统计',1,'1'),('TC202','StatReport','C202','应收应付余额',1,'1'),('TC203','StatReport','C203','费用明细统计',1,'1'),
+('TC301','StatReport','C301','报关业务统计',1,'1');
+INSERT INTO SecuString VALUES('admin','C203','BranchID=''^BranchID^''');
 
 -- Sample jobs: 36 over the current and the last six months (m = months back), spread over branches, sales, customers, carriers and modes.
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i+1 FROM n WHERE i<36),

@@ -255,6 +255,8 @@ INSERT INTO Template(TemplateID,TemplateTypeID,SecuObjID,TemplateDesc,IsDefault,
 ('T1','StatReport','C101','作业毛利明细',1,'1'),('T2','StatReport','C201','销售回款统计',1,'1'),('T3','StatReport','R101','作业毛利表',1,'1'),
 ('T4','StatReport','R101','作业毛利表(简)',0,'1'),('T5','StatReport','R203','账龄分析表',1,'1'),('T6','StatSales',NULL,'箱量统计表',1,'1'),
 ('T7','StatVAcct',NULL,'应收应付统计表',1,'1'),('T8','StatJob',NULL,'作业清单',1,'1'),('T9','StatJobBal',NULL,'作业费用清单',1,'1');
+INSERT INTO Template(TemplateID,TemplateTypeID,SecuObjID,TemplateDesc,IsDefault,VersionNumber) VALUES('TR102','StatReport','R102','截关作业表',1,'1'),
+('TR103','StatReport','R103','客户资料表',1,'1'),('TR201','StatReport','R201','收款统计表',1,'1'),('TR202','StatReport','R202','应收未收表',1,'1'),('TR301','StatReport','R301','报关作业表',1,'1');
 
 -- Sample jobs: 36 over the current and the last six months (m = months back), spread over branches, sales, customers, carriers and modes.
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i+1 FROM n WHERE i<36),

@@ -261,6 +261,8 @@ INSERT INTO Template(TemplateID,TemplateTypeID,SecuObjID,TemplateDesc,IsDefault,
 ('TC104','StatReport','C104','拖车业务统计',1,'1'),('TC202','StatReport','C202','应收应付余额',1,'1'),('TC203','StatReport','C203','费用明细统计',1,'1'),
 ('TC301','StatReport','C301','报关业务统计',1,'1');
 INSERT INTO SecuString VALUES('admin','C203','BranchID=''^BranchID^''');
+INSERT INTO Template(TemplateID,TemplateTypeID,SecuObjID,TemplateDesc,IsDefault,VersionNumber) VALUES('TR102','StatReport','R102','截关作业表',1,'1'),
+('TR103','StatReport','R103','客户资料表',1,'1'),('TR201','StatReport','R201','收款统计表',1,'1'),('TR202','StatReport','R202','应收未收表',1,'1'),('TR301','StatReport','R301','报关作业表',1,'1');
 
 -- Sample jobs: 36 over the current and the last six months (m = months back), spread over branches, sales, customers, carriers and modes.
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i+1 FROM n WHERE i<36),

@@ -1117,7 +1117,7 @@ namespace DormeVan.WinStat
             this.UOSJobMode.ItemAppearance = appearance26;
             valueListItem7.DataValue = "All";
             valueListItem7.DisplayText = "全部";
-            valueListItem8.DataValue = "Export";
+            valueListItem8.DataValue = "Import";
             valueListItem8.DisplayText = "进口";
             valueListItem9.DataValue = "Export";
             valueListItem9.DisplayText = "出口";

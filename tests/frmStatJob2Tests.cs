@@ -156,7 +156,6 @@ namespace DormeVan.WinStat.Tests
 		public void JobDetailShowsTheFeeLinesOfTheChosenJob()
 		{
 			Form f = Open("frmStatJob2");
-			Get<Control>(f, "UBJobDetail").Visible = true;	// the designer hides the button
 			Click(f, "UBJobDetail");
 			Assert.Equal("请选择查看的作业！", Messages.Single());
 			Set("UOSCoagentManner", "TruckerID", "UCCoagent", "R001")(f);

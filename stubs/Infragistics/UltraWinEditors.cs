@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinEditors
 		public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 		public new object Value
 		{
-			get { return isNull ? null : (object)base.Value; }
+			get { return isNull ? null : (object)base.Value.Date; }	// a date editor: a date picked keeps no time of day
 			set
 			{
 				bool wasNull = isNull; DateTime old = base.Value;

@@ -336,3 +336,6 @@ INSERT INTO CJob SELECT printf('CJ%03d', i), (SELECT JobID FROM (SELECT JobID, r
 	CASE i%4 WHEN 0 THEN 'IM' WHEN 3 THEN 'TR' ELSE 'EX' END, CASE WHEN i%5=0 THEN 'Normal' ELSE 'Finish' END,
 	date('now','localtime','start of month','-'||(i%7)||' months','+'||((i*7)%25)||' days'), printf('5316%014d', 20240000000+i*977), 50+i*13, 1200.5+i*310,
 	15000+i*2300, 300, CASE i%3 WHEN 1 THEN 'op02' ELSE 'op01' END, NULL FROM n;
+-- frmCustomRptViewer: a Report-catalog type besides StatJob/StatJobBal, whose reports read the fee lines (GetJobBalanceByCondition; the condition window's Test tab).
+INSERT INTO TemplateType VALUES('Test','费用明细','Report','JobBalance.rpx',NULL);
+INSERT INTO Template(TemplateID,TemplateTypeID,SecuObjID,TemplateDesc,IsDefault,VersionNumber) VALUES('T10','Test',NULL,'费用明细',1,'1');

@@ -111,18 +111,6 @@ namespace DormeVan.WinStat.Tests
 			Assert.Equal("", Call(v, "ProcessCondition", ""));
 		}
 
-		// Fills the path into mono's managed save dialog and presses its Save button.
-		static void SaveAs(Action trigger, string path)
-		{
-			File.Delete(path);
-			OnModal(trigger, f =>
-			{
-				f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = path;
-				f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-			});
-			Assert.True(File.Exists(path), path);
-		}
-
 		[Fact]
 		public void ViewerSavesTheReportAsTiffAndExportsTheListAsXls()
 		{

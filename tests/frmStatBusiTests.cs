@@ -165,11 +165,7 @@ namespace DormeVan.WinStat.Tests
 			});
 			Assert.True(grid.DisplayLayout.Bands[0].Columns["Pieces"].Hidden);
 			string file = Path.Combine(Path.GetTempPath(), "frmStatBusi" + Guid.NewGuid().ToString("N") + ".xls");
-			OnModal(() => Click(f, "UBExport"), d =>
-			{
-				d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-				((Button)d.AcceptButton).PerformClick();
-			});
+			SaveAs(() => Click(f, "UBExport"), file);
 			Assert.Equal(new[] { "导出成功！" }, Messages);
 			try
 			{

@@ -160,11 +160,7 @@ namespace DormeVan.WinStat.Tests
 			Form f = Open("frmStatCenter");
 			Click(f, "UBQuery");
 			string file = Path.Combine(Path.GetTempPath(), "statcenter" + Guid.NewGuid().ToString("N") + ".xls");
-			OnModal(() => Click(f, "UBExport"), d =>
-			{
-				d.Controls.OfType<ComboBox>().Single(c => c.Text == "导出文件").Text = file;
-				d.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-			});
+			SaveAs(() => Click(f, "UBExport"), file);
 			using (FileStream s = File.OpenRead(file))
 			{
 				var sheet = new HSSFWorkbook(s).GetSheetAt(0);

@@ -135,13 +135,8 @@ namespace DormeVan.WinStat.Tests
 		public void ExportWritesTheGridToAnXlsFile()
 		{
 			string xls = Path.Combine(Bin, "frmStatJob2Tests.xls");
-			File.Delete(xls);
 			Form f = Query(Set("UOSCoagentManner", "CarrierID", "UCCoagent", "K002"));
-			OnModal(() => Click(f, "UBExport"), d =>	// mono's save dialog: its file name box holds the name the screen set
-			{
-				d.Controls.OfType<ComboBox>().Single(c => c.Text == Grid(f).Text).Text = xls;
-				d.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-			});
+			SaveAs(() => Click(f, "UBExport"), xls);
 			Assert.Equal("导出成功！", Messages.Single());
 			using (FileStream s = File.OpenRead(xls))
 			{

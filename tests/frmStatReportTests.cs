@@ -234,12 +234,7 @@ namespace DormeVan.WinStat.Tests
 			Form f = Open("frmStatReport");
 			Click(f, "UBQuery");
 			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "frmStatReport.xls");
-			System.IO.File.Delete(file);
-			OnModal(() => Click(f, "UBExport"), d =>
-			{
-				d.Controls.Cast<Control>().OfType<ComboBox>().First(c => c.Text == "导出文件").Text = file;
-				((Button)d.AcceptButton).PerformClick();
-			});
+			SaveAs(() => Click(f, "UBExport"), file);
 			Assert.Equal(new[] { "导出成功！" }, Messages);
 			Assert.True(new System.IO.FileInfo(file).Length > 0);
 			System.IO.File.Delete(file);

@@ -108,11 +108,7 @@ namespace DormeVan.WinStat.Tests
 			Navigate(f, "StatAccount");
 			Click(f, "UBQuery");
 			string file = Path.Combine(Path.GetTempPath(), "frmStat" + Guid.NewGuid().ToString("N") + ".xls");
-			OnModal(() => Click(f, "UBExport"), d =>
-			{
-				d.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-				((Button)d.AcceptButton).PerformClick();
-			});
+			SaveAs(() => Click(f, "UBExport"), file);
 			try
 			{
 				Assert.Contains("导出成功！", Messages);

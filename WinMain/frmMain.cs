@@ -40,8 +40,8 @@ namespace DormeVan.WinMain
 			return true;
 		}
 
-		// Report layouts live in the database (TemplateContent, zipped): each goes to Templates/<TemplateID>.rpx;
-		// a template without content gets a copy of its type's start layout.
+		// Report layouts live in the database (TemplateContent, zipped; the server hands a template without content
+		// its type's start layout): each goes to Templates/<TemplateID>.rpx.
 		public static void WriteTemplates()
 		{
 			string dir = Path.Combine(startupPath, "Templates");
@@ -50,15 +50,9 @@ namespace DormeVan.WinMain
 			{
 				try
 				{
-					string file = Path.Combine(dir, GHelper.GetDBString(r["TemplateID"]) + ".rpx");
 					byte[] content = r["TemplateContent"] as byte[];
-					if (content != null && content.Length > 0) Helper.UpZipByteToFile(content, file);
-					else if (!File.Exists(file))
-					{
-						DataRow[] type = memoryDB.Tables["TemplateType"].Select("TemplateTypeID='" + GHelper.GetDBString(r["TemplateTypeID"]).Replace("'", "''") + "'");
-						string typeFile = type.Length > 0 ? Path.Combine(dir, GHelper.GetDBString(type[0]["TemplateTypeFile"])) : "";
-						if (File.Exists(typeFile)) File.Copy(typeFile, file);
-					}
+					if (content != null && content.Length > 0)
+						Helper.UpZipByteToFile(content, Path.Combine(dir, GHelper.GetDBString(r["TemplateID"]) + ".rpx"));
 				}
 				catch (Exception ex)
 				{

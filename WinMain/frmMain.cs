@@ -109,7 +109,7 @@ namespace DormeVan.WinMain
 			miTemplates.Enabled = miTemplates.DropDownItems.Count > 0;
 		}
 
-		// Opens a screen of WinStat.dll as an MDI child; mode/id go to the template manager's public fields.
+		// Opens a screen of WinStat.dll as an MDI child; mode/id go to the template manager's public fields, shown modally.
 		public Form OpenForm(string form, string mode, string id)
 		{
 			Form f = Helper.CreateForm("WinStat.dll", "DormeVan.WinStat." + form);
@@ -117,14 +117,14 @@ namespace DormeVan.WinMain
 			{
 				f.GetType().GetField("mode").SetValue(f, mode);
 				f.GetType().GetField("id").SetValue(f, id);
-				f.FormClosed += (s, e) =>
+				// the template manager is a dialog; a saved template: new lists, and its layout file for the viewer and printing
+				if (f.ShowDialog(this) == DialogResult.OK)
 				{
-					if (e.CloseReason == CloseReason.MdiFormClosing) return;
-					// a saved template: new lists, and its layout file for the viewer and printing
 					memoryDB = WebServicesLayer.GetMemoryDB();
 					WriteTemplates();
 					BuildTemplateMenu();
-				};
+				}
+				return f;
 			}
 			f.MdiParent = this;
 			f.Show();

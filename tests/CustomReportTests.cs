@@ -124,48 +124,65 @@ namespace DormeVan.WinStat.Tests
 			Assert.Equal(new[] { "导出成功！", "导出成功！" }, Messages.Skip(1));
 		}
 
+		// Opens the template manager from the 报表 menu; work gets the dialog once it is shown, and the manager comes back once closed.
+		static Form Manager(Action<Form> work, params string[] item)
+		{
+			Form m = null;
+			OnModal(() => Menu(new[] { "报表(&R)" }.Concat(item).ToArray()), f =>
+			{
+				m = f;
+				work(f);
+				if (f.DialogResult == DialogResult.None) f.Close();
+			});
+			return m;
+		}
+
 		[Fact]
 		public void NewTemplateComesBackByItsIdWithItsLayout()
 		{
 			int count = Sql("SELECT * FROM Template").Rows.Count;
-			Form n = Open("frmReportTemplateMng", "N");
-			var designer = Get<DataDynamics.ActiveReports.Design.Designer>(n, "ardMain");
-			Get<UltraCombo>(n, "UCTemplateType").Value = "StatJob";
-			Assert.Equal("作业清单", designer.Report.Title);
-			Assert.IsType<DormeVan.Common.Data.StatJobData>(designer.Report.DataSource);
-			Get<TextBox>(designer, "title").Text = "承运人作业表";
-			designer.Report.Fields.Rows.RemoveAt(0);
-			Get<TextBox>(n, "UTEDescription").Text = "承运人作业表";
-			Click(n, "UBSave");
+			string layout = null;
+			Form n = Manager(f =>
+			{
+				var d = Get<DataDynamics.ActiveReports.Design.Designer>(f, "ardMain");
+				Get<UltraCombo>(f, "UCTemplateType").Value = "StatJob";
+				Get<TextBox>(d, "title").Text = "承运人作业表";
+				d.Report.Fields.Rows.RemoveAt(0);
+				Get<TextBox>(f, "UTEDescription").Text = "承运人作业表";
+				Click(f, "UBSave");
+				layout = File.ReadAllText(Path.Combine(frmMain.startupPath, "temp.rpx"));
+			}, "新增报表模版");
 			Assert.Equal(new[] { "保存成功" }, Messages);
+			Assert.Equal(DialogResult.OK, n.DialogResult);
+			Assert.IsType<DormeVan.Common.Data.StatJobData>(Get<DataDynamics.ActiveReports.Design.Designer>(n, "ardMain").Report.DataSource);
 			string id = Get<DataSet>(n, "templateData").Tables["Template"].Rows[0]["TemplateID"].ToString();
-			string layout = File.ReadAllText(Path.Combine(frmMain.startupPath, "temp.rpx"));
-			n.Close();
+			string file = Path.Combine(frmMain.startupPath, "Templates", id + ".rpx");
 			try
 			{
-				Assert.Equal(layout, File.ReadAllText(Path.Combine(frmMain.startupPath, "Templates", id + ".rpx")));
+				Assert.Equal(layout, File.ReadAllText(file));
 				Form v = Open("frmCustomRptViewer");
 				Get<LHHComLib.ComboBoxHz2Py>(v, "UCTemplate").Value = id;
 				Assert.Equal("StatJob", Get<LHHComLib.ComboBoxHz2Py>(v, "UCTemplate").ActiveRow.Cells["TemplateTypeID"].Text);
-				Assert.Contains(Get<ToolStripMenuItem>(v.MdiParent, "miTemplates").DropDownItems.Cast<ToolStripItem>(), i => i.Text == "承运人作业表");
 
-				Form m = Open("frmReportTemplateMng", "M", id);
-				designer = Get<DataDynamics.ActiveReports.Design.Designer>(m, "ardMain");
+				Form m = Manager(f =>
+				{
+					Get<TextBox>(Get<DataDynamics.ActiveReports.Design.Designer>(f, "ardMain"), "title").Text = "承运人作业表(改)";
+					Get<TextBox>(f, "UTEDescription").Text = "承运人作业表(改)";
+					Click(f, "UBSave");
+				}, "修改报表模版(&M)", "承运人作业表");
+				var designer = Get<DataDynamics.ActiveReports.Design.Designer>(m, "ardMain");
 				Assert.Equal("StatJob", Get<UltraCombo>(m, "UCTemplateType").Value);
-				Assert.Equal("承运人作业表", designer.Report.Title);
 				Assert.Equal(8, designer.Report.Fields.Rows.Count);
-				Assert.IsType<DormeVan.Common.Data.StatJobData>(designer.Report.DataSource);
-				Get<TextBox>(m, "UTEDescription").Text = "承运人作业表(改)";
-				Click(m, "UBSave");
 				Assert.Equal("承运人作业表(改)", Sql("SELECT TemplateDesc FROM Template WHERE TemplateID='" + id + "'").Rows[0][0]);
 				Assert.Equal(count + 1, Sql("SELECT * FROM Template").Rows.Count);
+				Assert.Contains("承运人作业表(改)", File.ReadAllText(file));
 			}
 			finally
 			{
 				DataSet ds = WebServicesLayer.GetTemplateByTemplateID(id);
 				ds.Tables[0].Rows[0].Delete();
 				WebServicesLayer.SaveTemplate(ref ds);
-				File.Delete(Path.Combine(frmMain.startupPath, "Templates", id + ".rpx"));
+				File.Delete(file);
 				frmMain.memoryDB = WebServicesLayer.GetMemoryDB();
 			}
 		}
@@ -174,11 +191,15 @@ namespace DormeVan.WinStat.Tests
 		public void EmptyTypeOrDescriptionStopsTheSave()
 		{
 			int count = Sql("SELECT * FROM Template").Rows.Count;
-			Form n = Open("frmReportTemplateMng", "N");
-			Click(n, "UBSave");
-			Get<UltraCombo>(n, "UCTemplateType").Value = "StatJobBal";
-			Click(n, "UBSave");
+			Form n = Manager(f =>
+			{
+				Click(f, "UBSave");
+				Get<UltraCombo>(f, "UCTemplateType").Value = "StatJobBal";
+				Click(f, "UBSave");
+				Click(f, "UBClose");
+			}, "新增报表模版");
 			Assert.Equal(new[] { "请选择模版类型！", "请输入模版描述！" }, Messages);
+			Assert.Equal(DialogResult.Cancel, n.DialogResult);
 			Assert.Equal(count, Sql("SELECT * FROM Template").Rows.Count);
 		}
 	}

@@ -32,7 +32,6 @@ namespace DormeVan.WinMain
 		public static DataSet GetStatJob(string where) { return new Svc().GetStatJob(where); }
 		public static DataSet GetStatJobBalance(string where) { return new Svc().GetStatJobBalance(where); }
 		public static DataSet GetJobBalanceByCondition(string where) { return new Svc().GetJobBalanceByCondition(where); }
-		public static DataSet GetJobFeeDetail(string jobID) { return new Svc().GetJobFeeDetail(jobID); }
 		public static DataSet GetTemplateByCondition(string where) { return new Svc().GetTemplateByCondition(where); }
 		public static DataSet GetTemplateByTemplateID(string templateID) { return new Svc().GetTemplateByTemplateID(templateID); }
 		public static bool SaveTemplate(ref DataSet ds) { return new Svc().SaveTemplate(ref ds); }

@@ -1741,6 +1741,7 @@ namespace DormeVan.WinStat
             this.UBJobDetail.Size = new System.Drawing.Size(72, 24);
             this.UBJobDetail.TabIndex = 2;
             this.UBJobDetail.Text = "作业明细";
+            this.UBJobDetail.Visible = false;
             this.UBJobDetail.Click += new System.EventHandler(this.UBJobDetail_Click);
             // 
             // UBSet

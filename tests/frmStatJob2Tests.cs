@@ -146,25 +146,5 @@ namespace DormeVan.WinStat.Tests
 			}
 			File.Delete(xls);
 		}
-
-		[Fact]
-		public void JobDetailShowsTheFeeLinesOfTheChosenJob()
-		{
-			Form f = Open("frmStatJob2");
-			Click(f, "UBJobDetail");
-			Assert.Equal("请选择查看的作业！", Messages.Single());
-			Set("UOSCoagentManner", "TruckerID", "UCCoagent", "R001")(f);
-			Click(f, "UBQuery");
-			UltraGridRow row = Grid(f).Rows.Last();
-			Grid(f).ActiveRow = row;
-			string fees = null;
-			OnModal(() => Click(f, "UBJobDetail"), d =>
-			{
-				fees = string.Join(",", Get<UltraGrid>(d, "UGFee").Rows.Select(r => r.Cells["JobBalanceID"].Value + ":" + r.Cells["FeeTypeID"].Text + ":" + r.Cells["Amount"].Value));
-				d.Close();
-			});
-			Assert.Equal(string.Join(",", Sql("SELECT b.JobBalanceID, f.DefCN, b.Amount FROM JobBalance b JOIN FeeType f ON f.ID=b.FeeTypeID WHERE JobID='" + row.Cells["JobID"].Value
-				+ "' ORDER BY BalanceDirectionID DESC, JobBalanceID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToDecimal(r[2]))), fees);
-		}
 	}
 }

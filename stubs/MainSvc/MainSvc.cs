@@ -151,11 +151,6 @@ namespace DormeVan.Client.WebSvc.MainSvc
 
 		public DataSet GetJobBalanceByCondition(string where) { return Set(Query("JobBalance", "SELECT * FROM JobBalance " + Norm(where), false)); }
 
-		public DataSet GetJobFeeDetail(string jobID)
-		{
-			return Set(Query("JobBalance", "SELECT * FROM JobBalance WHERE JobID=@p0 ORDER BY BalanceDirectionID DESC, JobBalanceID", false, jobID));
-		}
-
 		public DataSet GetTemplateByCondition(string where) { return Templates("SELECT * FROM Template " + Norm(where)); }
 
 		public DataSet GetTemplateByTemplateID(string templateID) { return Templates("SELECT * FROM Template WHERE TemplateID=@p0", templateID); }

@@ -70,7 +70,7 @@ namespace DormeVan.WinStat.Tests
 				("C201", "UCRPTCon4", uc => Get<UltraDateTimeEditor>(uc, "UDTEFundEndDate").Value = Today,
 					"SELECT AccountID FROM RptAccount WHERE SettleFlagDate BETWEEN '" + B + "' AND '" + E + "' AND FundDate BETWEEN '" + B + "' AND '" + D(Today) + "'"),
 				("C202", "UCRPTCon5", uc => Get<UltraDateTimeEditor>(uc, "UDTEFundEndDate").Value = End,
-					"SELECT AccountID FROM RptAccount WHERE AccountTime <= '" + E + "' AND (FundDate IS NULL OR FundDate > '" + E + "') AND AccountBranchID='SZ'"),
+					"SELECT AccountID FROM RptAccount WHERE AccountDate <= '" + E + "' AND (FundDate IS NULL OR FundDate > '" + E + "') AND AccountBranchID='SZ'"),
 				("C203", "UCRPTCon7", null, "SELECT JobBalanceID FROM RptJobFee WHERE dt BETWEEN '" + B + "' AND '" + E + "' AND BranchID='SZ'"),
 				("C301", "UCRPTCon3", uc => { Get<UltraCombo>(uc, "UCCustomer").Value = "C003"; Option(uc, "UOSCJobStatus", 1); },
 					"SELECT CJobID FROM RptCJob WHERE DeclareDate BETWEEN '" + B + "' AND '" + E + "' AND CustomerID='C003' AND CJobStatusID='Finish'"),

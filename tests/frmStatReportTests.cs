@@ -75,7 +75,7 @@ namespace DormeVan.WinStat.Tests
 					+ "' AND (a.FundDate IS NULL OR a.FundDate > '" + E + "')" },
 				new[] { "R103", "SELECT CoagentID FROM Coagent WHERE IsCustomer=1" },
 				new[] { "R301", "SELECT CJobID FROM CJob WHERE DeclareDate BETWEEN '" + B + "' AND '" + E + "'" },
-				new[] { "R203", "SELECT AccountID FROM Account WHERE AccountTime <= '" + E + "' AND (FundDate IS NULL OR FundDate > '" + E + "') AND AccountBranchID='"
+				new[] { "R203", "SELECT AccountID FROM Account WHERE AccountDate <= '" + E + "' AND (FundDate IS NULL OR FundDate > '" + E + "') AND AccountBranchID='"
 					+ frmMain.accountBranchID + "'" },
 				new[] { "R102", "SELECT JobID FROM Job WHERE ClosingDate BETWEEN '" + B + "' AND '" + E + "'" } };
 			Form f = Open("frmStatReport");
@@ -97,6 +97,23 @@ namespace DormeVan.WinStat.Tests
 			Assert.True(total > 0);
 			Assert.Equal(Convert.ToDecimal(Sql("SELECT SUM(GrossProfit) FROM Job WHERE ClosingDate BETWEEN '" + B + "' AND '" + E + "'").Rows[0][0]),
 				Get<UltraGrid>(f, "UGStat").DisplayLayout.Bands[0].Summaries["GrossProfit"].Value);
+		}
+
+		[Fact]
+		public void AgeingListsTheAccountsOpenAtAPastCutOffWithTheirBalanceAndAgeOnThatDay()
+		{
+			Form f = Open("frmStatReport");
+			Pick(f, "R203");
+			string cut = End.AddMonths(-2).ToString("yyyy-MM-dd");
+			Get<LHHComLib.DateTimeEditor>(f, "UDTEFundEndDateT6").Value = End.AddMonths(-2);
+			Click(f, "UBQuery");
+			// On the cut-off day nothing of these accounts was paid yet, and their age counts the days from their date to it.
+			DataTable want = Sql("SELECT AccountID, AccountAmount, julianday('" + cut + "')-julianday(AccountDate) FROM Account WHERE AccountDate <= '" + cut
+				+ "' AND (FundDate IS NULL OR FundDate > '" + cut + "') AND AccountBranchID='" + frmMain.accountBranchID + "'");
+			Func<DataTable, string[]> rows = t => t.Rows.Cast<DataRow>().Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("N2") + "|" + Convert.ToInt32(r[2]))
+				.OrderBy(s => s).ToArray();
+			Assert.NotEmpty(want.Rows);
+			Assert.Equal(rows(want), rows(Result(f).DefaultView.ToTable(false, "AccountID", "Balance", "Age")));
 		}
 
 		[Fact]

@@ -58,7 +58,7 @@ CREATE TABLE JobBalance(JobBalanceID TEXT PRIMARY KEY, JobID TEXT, CoagentID TEX
 	Price REAL, Quantity REAL, Amount REAL, dt TEXT, Creator TEXT, Memo TEXT);
 CREATE TABLE Account(AccountID TEXT PRIMARY KEY, JobID TEXT, CoagentID TEXT, BusiTypeID TEXT, AccountDesc TEXT, BalanceDirectionID TEXT, InvoiceTypeID TEXT,
 	InvoiceNo TEXT, InvoiceAmount REAL, IsTaxInvoice INTEGER, InvoiceHeader TEXT, TaxInvoiceID TEXT, TaxInvoiceNo TEXT, AccountMoneyTypeID TEXT,
-	AccountAmount REAL, AccountTime TEXT, IsAdvancePay INTEGER, FundMoneyTypeID TEXT, FundAmount REAL, FundID TEXT, FundDate TEXT, BranchBankID TEXT,
+	AccountAmount REAL, AccountTime INTEGER, AccountDate TEXT, IsAdvancePay INTEGER, FundMoneyTypeID TEXT, FundAmount REAL, FundID TEXT, FundDate TEXT, BranchBankID TEXT,
 	CheckNo TEXT, OtherNo TEXT, AccountGroupID TEXT, SourceAccountID TEXT, IsExport INTEGER, ExportID TEXT, AccountBranchID TEXT, IsDispart INTEGER,
 	IsPayApply INTEGER, AccountPayApplyID TEXT, IsAccountApply INTEGER, AccountApplyOp TEXT, IsPayAuthorized INTEGER, AuthorizeOp TEXT,
 	PayAuthorizedDate TEXT, Creator TEXT, CreateTime TEXT, AccountStatusID TEXT, Memo TEXT);
@@ -128,7 +128,7 @@ CREATE VIEW StatJobBalance AS
 SELECT b.JobBalanceID, b.JobID, b.CoagentID, b.BalanceDirectionID, b.FeeTypeID, b.MoneyTypeID, b.Amount, j.BranchID, j.ContainerInfo, j.FinalDestination AS Destination,
 	j.ETA, j.ETD, j.HouseBLNo, j.MasterBLNo, j.POD, j.POL, j.Principal, j.SalesID, j.ShippingLine, j.SO, j.VesselName AS Vessel, j.ContainerVolume AS Volume
 FROM JobBalance b JOIN Job j ON j.JobID = b.JobID;
--- Accounts as frmStat's UGStat band shows them; ageing (days since AccountTime) of the unpaid balance.
+-- Accounts as frmStat's UGStat band shows them; ageing (days since AccountDate) of the unpaid balance.
 CREATE VIEW VAccount AS
 SELECT o.OperatorName AS Sales, c.CoagentShort AS Coagent, pl.PortName AS POLName, pd.PortName AS PODName, a.AccountID, a.CoagentID, a.JobID, a.BusiTypeID,
 	a.AccountDesc, j.ReferenceNo, j.SO, j.ETD, j.ETA, j.VesselName, j.ShippingLine, j.POL, j.POD, j.FinalDestination, j.HouseBLNo, j.MasterBLNo, j.ContainerInfo,
@@ -145,14 +145,14 @@ SELECT o.OperatorName AS Sales, c.CoagentShort AS Coagent, pl.PortName AS POLNam
 	(A='3' AND M='HKD')*Bal AS AccountAmountHKD60TO90, (A='3' AND M='EUR')*Bal AS AccountAmountEUR60TO90, (A='3')*round(Bal*R,2) AS AccountAmountCONVERT60TO90,
 	(A='4')*Bal AS AccountAmountMore90, (A='4' AND M='RMB')*Bal AS AccountAmountRMBMore90, (A='4' AND M='USD')*Bal AS AccountAmountUSDMore90,
 	(A='4' AND M='HKD')*Bal AS AccountAmountHKDMore90, (A='4' AND M='EUR')*Bal AS AccountAmountEURMore90, (A='4')*round(Bal*R,2) AS AccountAmountCONVERTMore90,
-	a.AccountTime, a.IsAdvancePay, a.FundMoneyTypeID, a.FundAmount, (M='RMB')*a.FundAmount AS FundAmountRMB, (M='USD')*a.FundAmount AS FundAmountUSD,
+	a.AccountTime, a.AccountDate, a.IsAdvancePay, a.FundMoneyTypeID, a.FundAmount, (M='RMB')*a.FundAmount AS FundAmountRMB, (M='USD')*a.FundAmount AS FundAmountUSD,
 	(M='HKD')*a.FundAmount AS FundAmountHKD, (M='EUR')*a.FundAmount AS FundAmountEUR, round(a.FundAmount*R,2) AS FundAmountCONVERT, a.FundID, a.FundDate,
 	a.BranchBankID, a.CheckNo, a.OtherNo, a.AccountGroupID, a.SourceAccountID, a.IsExport, a.ExportID, j.BranchID, a.AccountBranchID, a.IsDispart, a.IsPayApply,
 	a.AccountPayApplyID, a.IsAccountApply, a.AccountApplyOp, a.IsPayAuthorized, a.AuthorizeOp, a.PayAuthorizedDate, a.Creator, a.CreateTime, a.AccountStatusID,
 	a.Memo, j.CustomerID, j.CarrierID, j.ClosingDate, j.TransitTypeID, j.TransitModeID, Bal AS Balance, Age
 FROM (SELECT a.*, CASE WHEN Age<30 THEN '1' WHEN Age<60 THEN '2' WHEN Age<90 THEN '3' ELSE '4' END AS A
 	FROM (SELECT a.*, a.AccountMoneyTypeID AS M, IFNULL(m.ExchangeRate,1) AS R, round(a.AccountAmount-IFNULL(a.FundAmount,0),2) AS Bal,
-		CAST(julianday('now','localtime','start of day')-julianday(a.AccountTime) AS INTEGER) AS Age
+		CAST(julianday('now','localtime','start of day')-julianday(a.AccountDate) AS INTEGER) AS Age
 		FROM Account a LEFT JOIN MoneyType m ON m.MoneyTypeID = a.AccountMoneyTypeID) a) a
 	JOIN Job j ON j.JobID = a.JobID LEFT JOIN Operator o ON o.OperatorID = j.SalesID LEFT JOIN Coagent c ON c.CoagentID = a.CoagentID
 	LEFT JOIN Port pl ON pl.PortID = j.POL LEFT JOIN Port pd ON pd.PortID = j.POD;
@@ -169,9 +169,18 @@ FROM Job j LEFT JOIN Branch b ON b.BranchID=j.BranchID LEFT JOIN Operator s ON s
 CREATE VIEW RptAccount AS
 SELECT AccountID, JobID, BranchID, AccountBranchID, SalesID, Sales AS SalesName, CoagentID, Coagent AS CoagentName, CustomerID, CarrierID, BalanceDirectionID,
 	AccountMoneyTypeID, AccountAmount, AccountAmountCONVERT, FundAmount, FundAmountCONVERT, Balance, round(Balance*AccountAmountCONVERT/NULLIF(AccountAmount,0),2) AS BalanceCONVERT,
-	AccountAmountCONVERTLess30, AccountAmountCONVERT30TO60, AccountAmountCONVERT60TO90, AccountAmountCONVERTMore90, Age, AccountTime, FundDate, SettleFlagDate,
+	AccountAmountCONVERTLess30, AccountAmountCONVERT30TO60, AccountAmountCONVERT60TO90, AccountAmountCONVERTMore90, Age, AccountTime, AccountDate, FundDate, SettleFlagDate,
 	CreateTime, ClosingDate, JobStatusID
 FROM VAccount;
+-- R202, R203: each account on every day AsOfDate it was open (dated by then, not yet paid), with its balance and age on that day; days up to a year ahead.
+CREATE VIEW RptAccountOpen AS
+WITH RECURSIVE d(AsOfDate) AS (SELECT min(AccountDate) FROM Account UNION ALL SELECT date(AsOfDate,'+1 day') FROM d WHERE AsOfDate < date('now','localtime','+1 year'))
+SELECT AccountID, JobID, BranchID, AccountBranchID, SalesID, SalesName, CoagentID, CoagentName, CustomerID, CarrierID, BalanceDirectionID, AccountMoneyTypeID,
+	AccountAmount, AccountAmountCONVERT, AccountAmount AS Balance, AccountAmountCONVERT AS BalanceCONVERT, (D<30)*AccountAmountCONVERT AS AccountAmountCONVERTLess30,
+	(D>=30 AND D<60)*AccountAmountCONVERT AS AccountAmountCONVERT30TO60, (D>=60 AND D<90)*AccountAmountCONVERT AS AccountAmountCONVERT60TO90,
+	(D>=90)*AccountAmountCONVERT AS AccountAmountCONVERTMore90, D AS Age, AccountTime, AccountDate, FundDate, SettleFlagDate, CreateTime, ClosingDate, JobStatusID, AsOfDate
+FROM (SELECT r.*, d.AsOfDate, CAST(julianday(d.AsOfDate)-julianday(r.AccountDate) AS INTEGER) AS D
+	FROM d JOIN RptAccount r ON r.AccountDate <= d.AsOfDate AND (r.FundDate IS NULL OR r.FundDate > d.AsOfDate));
 CREATE VIEW RptJobFee AS
 SELECT b.JobBalanceID, b.JobID, b.dt, j.BranchID, j.SalesID, j.JobStatusID, b.CoagentID, c.CoagentShort AS CoagentName, b.BalanceDirectionID, b.FeeTypeID,
 	f.DefCN AS FeeName, b.MoneyTypeID, b.Price, b.Quantity, b.Amount, round(b.Amount*m.ExchangeRate,2) AS AmountCONVERT
@@ -219,7 +228,7 @@ INSERT INTO SecuObj(SecuObjID,SecuObjCatalogID,SecuObjType,ParentID,SecuObjKey,S
 	'FundDate BETWEEN ''^FundBegDate^'' AND ''^FundEndDate^''','RptAccount','SalesID|业务员|CoagentID|结算单位',
 	'1|UOSDateManner(SettleFlagDate:CreateTime:ClosingDate),UOSJobStatus(All:Finish:Normal)'),
 ('C202','CtrlItem','frmStatCenter.ULB','CG2','C202','应收应付余额','Open balances',2,
-	'AccountTime <= ''^FundEndDate^'' AND (FundDate IS NULL OR FundDate > ''^FundEndDate^'')','AccountBranchID=''^AccountBranchID^''','RptAccount','CoagentID|结算单位|BalanceDirectionID|收付','5|'),
+	'AccountDate <= ''^FundEndDate^'' AND (FundDate IS NULL OR FundDate > ''^FundEndDate^'')','AccountBranchID=''^AccountBranchID^''','RptAccount','CoagentID|结算单位|BalanceDirectionID|收付','5|'),
 ('C203','CtrlItem','frmStatCenter.ULB','CG2','C203','费用明细统计','Fee lines',3,
 	'dt BETWEEN ''^BegDate^'' AND ''^EndDate^''',NULL,'RptJobFee','FeeTypeID|费用|CoagentID|结算单位|MoneyTypeID|币种','7|'),
 ('C301','CtrlItem','frmStatCenter.ULB','CG3','C301','报关业务统计','Customs jobs',1,
@@ -238,10 +247,9 @@ INSERT INTO SecuObj(SecuObjID,SecuObjCatalogID,SecuObjType,ParentID,SecuObjKey,S
 	'SalesID|业务员|CoagentID|结算单位','1'),
 ('R202','CtrlItem','frmStatReport.ULB','RG2','R202','应收未收表','Open receivables',2,
 	'SettleFlagDate BETWEEN ''^BegDate^'' AND ''^EndDate^'' AND ^JobStatusID^ AND BalanceDirectionID=''Receive''',
-	'(FundDate IS NULL OR FundDate > ''^FundEndDate^'')','RptAccount','CoagentID|客户|SalesID|业务员','2'),
+	'AsOfDate = ''^FundEndDate^''','RptAccountOpen','CoagentID|客户|SalesID|业务员','2'),
 ('R203','CtrlItem','frmStatReport.ULB','RG2','R203','账龄分析表','Ageing',3,
-	'AccountTime <= ''^FundEndDate^'' AND (FundDate IS NULL OR FundDate > ''^FundEndDate^'')','AccountBranchID=''^AccountBranchID^''','RptAccount',
-	'CoagentID|结算单位|BalanceDirectionID|收付','5'),
+	'AsOfDate = ''^FundEndDate^''','AccountBranchID=''^AccountBranchID^''','RptAccountOpen','CoagentID|结算单位|BalanceDirectionID|收付','5'),
 ('R301','CtrlItem','frmStatReport.ULB','RG3','R301','报关作业表','Customs jobs',1,
 	'DeclareDate BETWEEN ''^BegDate^'' AND ''^EndDate^'' AND ^CJobStatusID^ AND ^CBranchID^ AND ^CustomerID^ AND ^CJobSiteID^ AND ^CJobTypeID^',NULL,'RptCJob',
 	'CustomerID|客户|CJobSiteID|关区','4');
@@ -324,10 +332,10 @@ UPDATE Job SET GrossProfit = (SELECT round(SUM(CASE b.BalanceDirectionID WHEN 'R
 	FROM JobBalance b JOIN MoneyType m ON m.MoneyTypeID=b.MoneyTypeID WHERE b.JobID=Job.JobID);
 -- Accounts: one per job, party, direction and currency; most older ones paid (FundDate) some weeks after settlement.
 INSERT INTO Account(AccountID,JobID,CoagentID,BusiTypeID,AccountDesc,BalanceDirectionID,InvoiceTypeID,InvoiceNo,InvoiceAmount,IsTaxInvoice,InvoiceHeader,
-	AccountMoneyTypeID,AccountAmount,AccountTime,IsAdvancePay,FundMoneyTypeID,FundAmount,FundID,FundDate,IsExport,AccountBranchID,IsDispart,IsPayApply,
+	AccountMoneyTypeID,AccountAmount,AccountTime,AccountDate,IsAdvancePay,FundMoneyTypeID,FundAmount,FundID,FundDate,IsExport,AccountBranchID,IsDispart,IsPayApply,
 	IsAccountApply,IsPayAuthorized,Creator,CreateTime,AccountStatusID)
 SELECT printf('AC%05d', k), JobID, CoagentID, TransitTypeID, Descr, Dir, CASE Dir WHEN 'Receive' THEN 'VAT' END, CASE Dir WHEN 'Receive' THEN printf('INV%06d', 100000+k) END,
-	CASE Dir WHEN 'Receive' THEN Amt END, Dir='Receive', CASE Dir WHEN 'Receive' THEN CustName END, Cur, Amt, SettleFlagDate, 0, Cur,
+	CASE Dir WHEN 'Receive' THEN Amt END, Dir='Receive', CASE Dir WHEN 'Receive' THEN CustName END, Cur, Amt, CASE Dir WHEN 'Receive' THEN 30 ELSE 60 END, SettleFlagDate, 0, Cur,
 	CASE WHEN Fd IS NOT NULL THEN Amt END, CASE WHEN Fd IS NOT NULL THEN printf('FD%05d', k) END, Fd, 0, AccBr, 0, 0, 0, Dir='Pay', 'admin', SettleFlagDate, 'Normal'
 FROM (SELECT x.*, CASE WHEN k%4<>0 AND date(SettleFlagDate,'+'||(15+k%35)||' days') <= date('now','localtime') THEN date(SettleFlagDate,'+'||(15+k%35)||' days') END AS Fd
 	FROM (SELECT row_number() OVER (ORDER BY b.JobID, b.BalanceDirectionID DESC, b.CoagentID, b.MoneyTypeID) AS k, b.JobID, b.CoagentID, b.BalanceDirectionID AS Dir,

@@ -22,6 +22,7 @@ namespace DormeVan.Common.Data
 		{
 			if (c == "Checked" || Regex.IsMatch(c, "^Is[A-Z]")) return typeof(bool);
 			if (c == "TemplateContent") return typeof(byte[]);
+			if (c == "AccountTime") return typeof(int); // 帐期（天）, days
 			if (c == "ETD" || c == "ETA" || c != "PrintDate" && Regex.IsMatch(c, "(Date|Time)$")) return typeof(DateTime);
 			if (c.Contains("Amount") || Decimals.Contains(" " + c + " ")) return typeof(decimal);
 			return typeof(string);

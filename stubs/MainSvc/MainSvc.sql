@@ -172,7 +172,7 @@ SELECT AccountID, JobID, BranchID, AccountBranchID, SalesID, Sales AS SalesName,
 	AccountAmountCONVERTLess30, AccountAmountCONVERT30TO60, AccountAmountCONVERT60TO90, AccountAmountCONVERTMore90, Age, AccountTime, AccountDate, FundDate, SettleFlagDate,
 	CreateTime, ClosingDate, JobStatusID
 FROM VAccount;
--- R202, R203: each account on every day AsOfDate it was open (dated by then, not yet paid), with its balance and age on that day; days up to a year ahead.
+-- C202, R202, R203: each account on every day AsOfDate it was open (dated by then, not yet paid), with its balance and age on that day; days up to a year ahead.
 CREATE VIEW RptAccountOpen AS
 WITH RECURSIVE d(AsOfDate) AS (SELECT min(AccountDate) FROM Account UNION ALL SELECT date(AsOfDate,'+1 day') FROM d WHERE AsOfDate < date('now','localtime','+1 year'))
 SELECT AccountID, JobID, BranchID, AccountBranchID, SalesID, SalesName, CoagentID, CoagentName, CustomerID, CarrierID, BalanceDirectionID, AccountMoneyTypeID,
@@ -228,7 +228,7 @@ INSERT INTO SecuObj(SecuObjID,SecuObjCatalogID,SecuObjType,ParentID,SecuObjKey,S
 	'FundDate BETWEEN ''^FundBegDate^'' AND ''^FundEndDate^''','RptAccount','SalesID|业务员|CoagentID|结算单位',
 	'1|UOSDateManner(SettleFlagDate:CreateTime:ClosingDate),UOSJobStatus(All:Finish:Normal)'),
 ('C202','CtrlItem','frmStatCenter.ULB','CG2','C202','应收应付余额','Open balances',2,
-	'AccountDate <= ''^FundEndDate^'' AND (FundDate IS NULL OR FundDate > ''^FundEndDate^'')','AccountBranchID=''^AccountBranchID^''','RptAccount','CoagentID|结算单位|BalanceDirectionID|收付','5|'),
+	'AsOfDate = ''^FundEndDate^''','AccountBranchID=''^AccountBranchID^''','RptAccountOpen','CoagentID|结算单位|BalanceDirectionID|收付','5|'),
 ('C203','CtrlItem','frmStatCenter.ULB','CG2','C203','费用明细统计','Fee lines',3,
 	'dt BETWEEN ''^BegDate^'' AND ''^EndDate^''',NULL,'RptJobFee','FeeTypeID|费用|CoagentID|结算单位|MoneyTypeID|币种','7|'),
 ('C301','CtrlItem','frmStatCenter.ULB','CG3','C301','报关业务统计','Customs jobs',1,

@@ -161,9 +161,13 @@ namespace DormeVan.WinStat.Tests
 			{
 				CheckedListBox list = (CheckedListBox)d.Controls["CLBColumns"];
 				list.SetItemChecked(list.Items.IndexOf("件数"), false);
+				list.SelectedIndex = list.Items.IndexOf("毛重");
+				d.Controls.OfType<Button>().First(b => b.Text == "下移").PerformClick();
 				((Button)d.Controls.OfType<Button>().First(b => b.Text == "确定")).PerformClick();
 			});
 			Assert.True(grid.DisplayLayout.Bands[0].Columns["Pieces"].Hidden);
+			string[] shown = { "统计对象", "作业数", "20'柜量", "40'柜量", "40'HQ柜量", "T", "毛利(RMB)", "体积", "毛重" };
+			Assert.Equal(shown, grid.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
 			string file = Path.Combine(Path.GetTempPath(), "frmStatBusi" + Guid.NewGuid().ToString("N") + ".xls");
 			SaveAs(() => Click(f, "UBExport"), file);
 			Assert.Equal(new[] { "导出成功！" }, Messages);
@@ -172,7 +176,7 @@ namespace DormeVan.WinStat.Tests
 				NPOI.SS.UserModel.ISheet sheet;
 				using (FileStream s = File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
 				string[] head = Enumerable.Range(0, sheet.GetRow(0).LastCellNum).Select(i => sheet.GetRow(0).GetCell(i).StringCellValue).ToArray();
-				Assert.Equal(new[] { "统计对象", "作业数", "20'柜量", "40'柜量", "40'HQ柜量", "T", "毛利(RMB)", "毛重", "体积" }, head);
+				Assert.Equal(shown, head);
 				for (int i = 0; i < grid.Rows.Count; i++)
 				{
 					Assert.Equal(grid.Rows[i].Cells["StatName"].Text, sheet.GetRow(i + 1).GetCell(0).StringCellValue);

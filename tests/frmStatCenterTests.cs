@@ -201,5 +201,18 @@ namespace DormeVan.WinStat.Tests
 			Assert.NotNull(Get<Form>(f, "PrintView"));
 			Assert.Single(Messages);
 		}
+
+		[Fact]
+		public void ThePrintHeaderColumnsStayHiddenAfterPrintAndAnotherItem()
+		{
+			Form f = Open("frmStatCenter");
+			Select(f, "C101");
+			Click(f, "UBQuery");
+			Click(f, "UDDBPrint");
+			Select(f, "C203");
+			UltraGridBand band = Get<UltraGrid>(f, "UGStat").DisplayLayout.Bands[0];
+			DataTable t = Result(f);
+			Assert.All(t.Columns.Cast<DataColumn>().Skip(t.Columns["起始时间"].Ordinal), c => Assert.True(band.Columns[c.ColumnName].Hidden, c.ColumnName));
+		}
 	}
 }

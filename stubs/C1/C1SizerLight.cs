@@ -7,9 +7,10 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1Sizer
 {
-	// SetAutoResize(form, true) in the designer code; at EndInit (or at once, if called later) the client size and the
-	// bounds of every control are taken as the base, and each resize of the form sets every undocked control to its
-	// base bounds scaled by the ratio of the form's client size to the base size. Tab pages are left to their tab control.
+	// SetAutoResize(form, true) in the designer code; at the form's Load, once its own auto-scaling is done (or at once, if
+	// called outside BeginInit/EndInit), the client size and the bounds of every control are taken as the base, and each later
+	// resize of the form sets every undocked control to its base bounds scaled by the ratio of the form's client size to the
+	// base size. Tab pages are left to their tab control.
 	public class C1SizerLight : Component, ISupportInitialize
 	{
 		readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>();
@@ -22,13 +23,16 @@ namespace C1.Win.C1Sizer
 
 		public void SetAutoResize(Form f, bool on)
 		{
-			if (form != null) form.Resize -= OnResize;
+			if (form != null) { form.Resize -= OnResize; form.Load -= OnLoad; }
 			form = on ? f : null;
 			bounds.Clear();
 			if (form == null) return;
 			form.Resize += OnResize;
+			form.Load += OnLoad;
 			if (!initializing) Capture();
 		}
+
+		void OnLoad(object sender, EventArgs e) { initializing = false; Capture(); }
 
 		void Capture()
 		{
@@ -68,6 +72,6 @@ namespace C1.Win.C1Sizer
 		}
 
 		public void BeginInit() { initializing = true; }
-		public void EndInit() { initializing = false; if (form != null) Capture(); }
+		public void EndInit() { }
 	}
 }

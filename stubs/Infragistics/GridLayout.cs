@@ -161,9 +161,13 @@ namespace Infragistics.Win.UltraWinGrid
 		public string SummaryFooterCaption { get; set; }
 		internal void Changed() { if (Layout != null) Layout.OnChanged(); }
 
+		List<UltraGridColumn> declared;
+
+		// Keeps the settings of the previous binding's columns and of the columns declared before the first binding (the designer's).
 		internal void SetColumns(DataColumnCollection dcs)
 		{
-			var old = Columns.ToList();
+			if (declared == null) declared = Columns.ToList();
+			var old = Columns.Concat(declared).ToList();
 			int next = old.Count == 0 ? 0 : old.Max(c => c.Header.VisiblePosition) + 1;
 			Columns.Items.Clear();
 			foreach (DataColumn dc in dcs)

@@ -141,13 +141,6 @@ namespace Infragistics.Win.UltraWinGrid
 			dgv.RowCount = 0;
 			dgv.Columns.Clear();
 			band = layout.Band;
-			if (band != null)
-				foreach (var col in band.Columns)
-				{
-					DataGridViewColumn c = col.IsCheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
-					c.Name = col.Key; c.Tag = col; c.SortMode = DataGridViewColumnSortMode.Programmatic;
-					dgv.Columns.Add(c);
-				}
 			if (band != null) band.RowsDirty = true;
 			SyncColumns();
 		}
@@ -170,7 +163,8 @@ namespace Infragistics.Win.UltraWinGrid
 		static UltraGridColumn Col(DataGridViewColumn c) { return (UltraGridColumn)c.Tag; }
 		UltraGridRow Row(int i) { return i >= 0 && i < shown.Count ? shown[i] : null; }
 
-		// Applies the column settings (captions, order, widths, hidden, editing) to the view.
+		// Applies the column settings (captions, order, widths, hidden, editing) to the view. The view's columns are added in
+		// their VisiblePosition order (mono's DataGridView sets DisplayIndex wrongly), again whenever that order changes.
 		void SyncColumns()
 		{
 			if (syncing) return;
@@ -178,6 +172,19 @@ namespace Infragistics.Win.UltraWinGrid
 			syncing = true;
 			try
 			{
+				var order = band == null ? new List<UltraGridColumn>() : band.Columns.OrderBy(c => c.Header.VisiblePosition).ToList();
+				if (!order.SequenceEqual(dgv.Columns.Cast<DataGridViewColumn>().Select(Col)))
+				{
+					dgv.RowCount = 0;
+					dgv.Columns.Clear();
+					foreach (var col in order)
+					{
+						DataGridViewColumn c = col.IsCheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+						c.Name = col.Key; c.Tag = col; c.SortMode = DataGridViewColumnSortMode.Programmatic;
+						dgv.Columns.Add(c);
+					}
+					band.RowsDirty = true;
+				}
 				bool edit = layout.Override.AllowUpdate != DefaultableBoolean.False;
 				foreach (DataGridViewColumn c in dgv.Columns)
 				{
@@ -190,8 +197,6 @@ namespace Infragistics.Win.UltraWinGrid
 					c.DefaultCellStyle.Alignment = h == HAlign.Right ? DataGridViewContentAlignment.MiddleRight : h == HAlign.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
 					c.HeaderCell.SortGlyphDirection = band != null && band.SortColumn == col ? (band.SortDescending ? SortOrder.Descending : SortOrder.Ascending) : SortOrder.None;
 				}
-				var order = dgv.Columns.Cast<DataGridViewColumn>().OrderBy(c => Col(c).Header.VisiblePosition).ToList();
-				for (int i = 0; i < order.Count; i++) order[i].DisplayIndex = i;
 				dgv.ColumnHeadersVisible = band == null || band.ColHeadersVisible;
 				groupBox.Visible = !layout.GroupByBox.Hidden;
 				groupBox.Controls.Clear();
@@ -320,6 +325,12 @@ namespace Infragistics.Win.UltraWinGrid
 			var band = layout.Band;
 			if (band == null) return;
 			int h = Font.Height + 6, lx = 2, second = band.Summaries.Any(s => s.PositionColumn != null) ? h : 0;
+			if (!string.IsNullOrEmpty(band.SummaryFooterCaption))
+			{
+				int w = TextRenderer.MeasureText(band.SummaryFooterCaption, Font).Width + 8;
+				TextRenderer.DrawText(e.Graphics, band.SummaryFooterCaption, Font, new Rectangle(2, 1, w, h), SystemColors.ControlText, TextFormatFlags.VerticalCenter);
+				if (second == 0) lx += w;
+			}
 			foreach (var s in band.Summaries)
 			{
 				string text;

@@ -400,10 +400,10 @@ namespace DormeVan.Client.WebSvc.MainSvc
 				return typeof(byte[]);
 			if (Regex.IsMatch(c, "(ID|No)$|^(POL|POD|Principal|CoPrincipal|Creator|StatName|Memo|Filter[A-Za-z]+|PrintDate)$"))
 				return typeof(string);
-			if (c != "AccountTime" && Regex.IsMatch(c, "^(ETD|ETA|dt)$|(Date|Time)$"))
-				return typeof(DateTime);
 			if (Regex.IsMatch(c, @"^(SN|Pieces|JobAmount|JobCount|Age|AccountTime)$|^Container\w+Amount$"))
 				return typeof(int);
+			if (Regex.IsMatch(c, "^(ETD|ETA|dt)$|(Date|Time)$"))
+				return typeof(DateTime);
 			if (Regex.IsMatch(c, @"Amount|Profit|Weight|Measurement|SumT|Rate|Balance|Fee$|^(T|Debit|Credit|Income|Cost|Price|Quantity)$|^\d{4}-\d{2}$"))
 				return typeof(decimal);
 			var v = (values ?? new object[0]).Where(x => x != null && !(x is DBNull)).ToList();

@@ -1693,13 +1693,12 @@ namespace DormeVan.WinStat
 					Infragistics.Win.UltraWinEditors.UltraDateTimeEditor t = (Infragistics.Win.UltraWinEditors.UltraDateTimeEditor) ctrl;
 
 					// The designer sets these editors' Value to null, so a date left empty adds no
-					// filter. The date goes in as Convert.ToString output, which follows the
-					// current culture.
+					// filter. The date goes in as yyyy-MM-dd, whatever the PC's regional format.
 					if( t.Value != null && t.Value!=DBNull.Value )
 						if(condition=="")
-							condition = ctrl.Tag+"'"+Convert.ToString(t.Value).Replace("'","''")+"'";
+							condition = ctrl.Tag+"'"+string.Format("{0:yyyy-MM-dd}",t.Value)+"'";
 						else
-							condition += " AND "+ctrl.Tag+"'"+Convert.ToString(t.Value).Replace("'","''")+"'";
+							condition += " AND "+ctrl.Tag+"'"+string.Format("{0:yyyy-MM-dd}",t.Value)+"'";
 				}
 				else if(tName.IndexOf("UltraCheckEditor") > 0)
 				{

@@ -673,7 +673,7 @@ namespace DormeVan.WinStat
 					int start = condition.LastIndexOf(" ",index)<0?0:condition.LastIndexOf(" ",index);
 					string table1 = condition.Substring(start,index - start);
 					string table2 = condition.Substring(index + 1,condition.IndexOf(".",index) - index - 1);
-					string temp = condition.Replace("AND","~");
+					string temp = condition.Replace(" AND ","~");
 					condition = ""; 					
 					string[] cond = temp.Split('~');
 					ArrayList fCond = new ArrayList();

@@ -538,8 +538,8 @@ namespace DormeVan.WinStat
 			{
 				// isLoading keeps this handler from running while the form fills its controls, so
 				// setting the type value in edit mode does not replace the stored layout with the
-				// type's starting file.
-				if (!this.isLoading)
+				// type's starting file. A cleared type, or text that matches no type, loads nothing.
+				if (!this.isLoading && this.UCTemplateType.SelectedRow != null)
 				{    
 					
 					Object TebleFile = this.UCTemplateType.SelectedRow.Cells["TemplateTypeFile"].Value ;
@@ -590,15 +590,15 @@ namespace DormeVan.WinStat
 				//　新增
 				if(this.mode=="N")
 				{
-					// New mode adds to the empty TemplateData made in SetDefaultValue. Each save
-					// adds one more row to that same set.
+					// New mode adds one row to the empty TemplateData made in SetDefaultValue; a
+					// later save, after one that failed, fills that same row again.
 					System.Data.DataTable dtTemplater = templateData.Tables["Template"];
-					System.Data.DataRow dr = dtTemplater.NewRow();
+					System.Data.DataRow dr = dtTemplater.Rows.Count > 0 ? dtTemplater.Rows[0] : dtTemplater.NewRow();
 					dr["TemplateTypeID"] = TemplateTypeID ;
 					dr["TemplateDesc"] =  TemplateDesc;
 					dr["TemplateContent"] =  zipRpx1;
 					dr["IsDefault"] = IsDefault ;
-					dtTemplater.Rows.Add(dr);
+					if (dr.RowState == System.Data.DataRowState.Detached) dtTemplater.Rows.Add(dr);
 				}
 
 				//  修改

@@ -1389,6 +1389,8 @@ namespace DormeVan.WinStat
         {
             try
             {
+                // Before the first query there is no result, and dsFile stays empty.
+                if (dsStat == null) return;
                 switch (UTCCondition.SelectedTab.Key)
                 {
                     // Only the container-volume template gets the branch, company and operator
@@ -1483,19 +1485,18 @@ namespace DormeVan.WinStat
 			switch(UTCCondition.SelectedTab.Key) 
 			{
 				case "StatContainerVolume":
-					// The dates are formatted as yyyy-MM-dd with no time part, so both ends of the
-					// BETWEEN are midnight; a SettleFlagDate stored with a time later than
-					// midnight on the end day falls outside the range.
-					strCondition = string.Format(" WHERE {0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}' AND {3}", "SettleFlagDate" , UDTEBeginDate.DateTime, UDTEEndDate.DateTime, jobStatusCondition);
+					// The range runs from midnight of the begin day to the last second of the end
+					// day, so a SettleFlagDate with a time on the end day is inside it.
+					strCondition = string.Format(" WHERE {0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59' AND {3}", "SettleFlagDate" , UDTEBeginDate.DateTime, UDTEEndDate.DateTime, jobStatusCondition);
 					break;
 				case "StatAccount":
 				case "StatProfit":
-					strCondition = string.Format(" WHERE {0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}' AND {3}", "SettleFlagDate", UDTEBeginDate.DateTime, UDTEEndDate.DateTime, jobStatusCondition);
+					strCondition = string.Format(" WHERE {0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59' AND {3}", "SettleFlagDate", UDTEBeginDate.DateTime, UDTEEndDate.DateTime, jobStatusCondition);
 					break;
 				case "StatFund":
 					// The payment group filters on FundDate, while the other groups filter on
 					// SettleFlagDate.
-					strCondition = string.Format(" WHERE {0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}' AND {3}", "FundDate", UDTEBeginDate.DateTime, UDTEEndDate.DateTime, jobStatusCondition);
+					strCondition = string.Format(" WHERE {0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59' AND {3}", "FundDate", UDTEBeginDate.DateTime, UDTEEndDate.DateTime, jobStatusCondition);
 					break;
 				default:
 					break;

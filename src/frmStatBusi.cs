@@ -626,7 +626,7 @@ namespace DormeVan.WinStat
         DateTime BeginTime  = Convert.ToDateTime(UDTEBeginTime.Value);
         DateTime EndTime    = Convert.ToDateTime(UDTEEndTime.Value);
         
-        DateCondition   = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}'","SettleFlagDate",BeginTime,EndTime);
+        DateCondition   = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'","SettleFlagDate",BeginTime,EndTime);
         StatusCondition = string.Format("{0}='{1}'","JobStatusID","Finish");
         if(UOSTransitType.Value.ToString()=="All")
           TransitType = "1=1";

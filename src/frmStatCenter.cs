@@ -807,11 +807,12 @@ namespace DormeVan.WinStat
 		{
 			try
 			{				
+				if(dsStat==null) return;	//未统计，没有可打印的数据
 				dsStat.Tables[0].TableName="File";
 				dsFile=dsStat;
 			
-				//打印用的抬头
-				if(dsFile.Tables.Count>0)
+				//打印用的抬头，写在第一行
+				if(dsFile.Tables[0].Rows.Count>0)
 				{
 					if(!dsFile.Tables[0].Columns.Contains("起始时间"))
 					{

@@ -2062,7 +2062,7 @@ namespace DormeVan.WinStat
                         return;
                     DateTime dtBegin = Convert.ToDateTime(this.UDTEBeginDate.Value);
                     DateTime dtEnd = Convert.ToDateTime(this.UDTEEndDate.Value);
-                    strFilter_Time = String.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}'", "SettleFlagDate", dtBegin, dtEnd);
+                    strFilter_Time = String.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", dtBegin, dtEnd);
                 }
 
                 //条件_POL

@@ -1924,7 +1924,7 @@ namespace DormeVan.WinStat
             if (this.UTCCondition.SelectedTab.Index == 0)
             {
                 ht.Add("BegDate", this.UDTEBeginDate.DateTime.ToString("yyyy-MM-dd"));
-                ht.Add("EndDate", this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd"));
+                ht.Add("EndDate", this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
                 // ^JobStatusID^ becomes a whole predicate from the option set ("1=1" or
                 // "JobStatusID='Finish'"), not a bare value, so templates must use it as a
                 // standalone condition, never inside quotes.
@@ -1933,7 +1933,7 @@ namespace DormeVan.WinStat
             else if(this.UTCCondition.SelectedTab.Index == 1)
             {
                 ht.Add("BegDate", this.UDTEBeginDateT2.DateTime.ToString("yyyy-MM-dd"));
-                ht.Add("EndDate", this.UDTEEndDateT2.DateTime.ToString("yyyy-MM-dd"));
+                ht.Add("EndDate", this.UDTEEndDateT2.DateTime.ToString("yyyy-MM-dd 23:59:59"));
                 ht.Add("JobStatusID", DormeVan.Common.GHelper.GetDBString(this.UOSJobStatusT2.Value));
                 ht.Add("FundBegDate", this.UDTEFundBeginDate.DateTime.ToString("yyyy-MM-dd"));
                 ht.Add("FundEndDate", this.UDTEFundEndDate.DateTime.ToString("yyyy-MM-dd"));
@@ -1941,14 +1941,14 @@ namespace DormeVan.WinStat
             else if (this.UTCCondition.SelectedTab.Index == 2)
             {
                 ht.Add("BegDate", this.UDTEBeginDateT3.DateTime.ToString("yyyy-MM-dd"));
-                ht.Add("EndDate", this.UDTEEndDateT3.DateTime.ToString("yyyy-MM-dd"));
+                ht.Add("EndDate", this.UDTEEndDateT3.DateTime.ToString("yyyy-MM-dd 23:59:59"));
                 ht.Add("JobStatusID", DormeVan.Common.GHelper.GetDBString(this.UOSJobStatusT3.Value));
                 ht.Add("FundEndDate", this.UDTEFundEndDateT3.DateTime.ToString("yyyy-MM-dd"));
             }
             else if (this.UTCCondition.SelectedTab.Index == 4)
             {
                 ht.Add("BegDate", this.UDTEBeginDateT5.DateTime.ToString("yyyy-MM-dd"));
-                ht.Add("EndDate", this.UDTEEndDateT5.DateTime.ToString("yyyy-MM-dd"));
+                ht.Add("EndDate", this.UDTEEndDateT5.DateTime.ToString("yyyy-MM-dd 23:59:59"));
                 ht.Add("CJobStatusID", DormeVan.Common.GHelper.GetDBString(this.UOSCJobStatus.Value));
                 // The combo placeholders are full predicates too: "1=1" when nothing is selected,
                 // otherwise "Column='value'" with quotes doubled. CustomerID and CoagentID both
@@ -1966,7 +1966,7 @@ namespace DormeVan.WinStat
             else if (this.UTCCondition.SelectedTab.Index == 6)
             {
                 ht.Add("BegDate", this.UDTEBeginDateT7.DateTime.ToString("yyyy-MM-dd"));
-                ht.Add("EndDate", this.UDTEEndDateT7.DateTime.ToString("yyyy-MM-dd"));
+                ht.Add("EndDate", this.UDTEEndDateT7.DateTime.ToString("yyyy-MM-dd 23:59:59"));
                 ht.Add("JobStatusID", DormeVan.Common.GHelper.GetDBString(this.UOSJobStatusT7.Value));
             }
 			// "BranchID" is the operator's own branch from frmMain, unlike "CBranchID" above,
@@ -2142,12 +2142,14 @@ namespace DormeVan.WinStat
         {
             try
             {
+                // Before the first query there is no result, and dsFile stays empty.
+                if (dsStat == null) return;
                 // dsFile is the same object as dsStat, so the "File" rename and the added columns
-                // also stay on the grid's table. The header values go only into row 0, which must
-                // exist.
+                // also stay on the grid's table. The header values go only into row 0; with no
+                // rows nothing is added.
                 dsStat.Tables[0].TableName = "File";
                 this.dsFile = dsStat;
-                if (this.dsFile.Tables.Count > 0)
+                if (this.dsFile.Tables[0].Rows.Count > 0)
                 {
                     // The header columns are added once per dataset; the check on the first column
                     // stands for all of them.

@@ -576,7 +576,7 @@ namespace DormeVan.WinStat
                 SqlWhere = string.Format("{0}='{1}'", "AgentID", AgentID.Replace("'", "''"));
                 System.DateTime takeBegin = System.Convert.ToDateTime(this.UDTEBeginTime.Value);
                 System.DateTime takeEnd = System.Convert.ToDateTime(this.UDTEEndTime.Value);
-                SqlDateBetween = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}'", "SettleFlagDate", takeBegin, takeEnd);
+                SqlDateBetween = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", takeBegin, takeEnd);
                 SqlJobStatus = string.Format("{0}='{1}'", "JobStatusID", "Finish");
                 if (this.UOSTransitType.Value.ToString() == "All")
                     SqlTransitType = "1=1";
@@ -736,7 +736,7 @@ namespace DormeVan.WinStat
                         result += " OR StatName='毛利'";
                     }
                 }
-                return result;
+                return First ? "1=0" : result;	// nothing ticked: no series
             }
             catch(Exception ex)
             {

@@ -602,7 +602,7 @@ namespace DormeVan.WinStat
                 //日期
                 System.DateTime date1 = Convert.ToDateTime(this.UDTEBeginTime.Value);
                 System.DateTime date2 = Convert.ToDateTime(this.UDTEEndTime.Value);
-                strWheret = System.String.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}'", "SettleFlagDate", date1, date2);
+                strWheret = System.String.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", date1, date2);
                 //已经结算
                 strWherej = System.String.Format("{0}='{1}'", "JobStatusID", "Finish");
                 //是否限制运输类型
@@ -733,7 +733,7 @@ namespace DormeVan.WinStat
                     else
                         filterStr = filterStr + " OR StatName='毛利'";
                 }
-                return filterStr;
+                return flag ? "1=0" : filterStr;	// nothing ticked: no series
             }
             catch (Exception ex)
             {

@@ -506,7 +506,7 @@ namespace DormeVan.WinStat
 				string transitModeFilter = string.Empty;
 				DateTime dtStartDate = Convert.ToDateTime(UDTEBeginTime.Value);
 				DateTime dtEndDate = Convert.ToDateTime(UDTEEndTime.Value);
-				validToFilter = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}'", "SettleFlagDate", dtStartDate, dtEndDate);
+				validToFilter = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", dtStartDate, dtEndDate);
 				jobStatusFilter = string.Format("{0}='{1}'", "JobStatusID", "Finish");
 				//处理业务类型条件
 				if (UOSTransitType.Value.ToString()== "All")
@@ -618,7 +618,7 @@ namespace DormeVan.WinStat
 					else
 						strFilter += " OR StatName='毛利'";
 
-				return strFilter;
+				return bEmpty ? "1=0" : strFilter;	// nothing ticked: no series
 			}
 			catch (Exception exc)
 			{

@@ -551,7 +551,7 @@ namespace DormeVan.WinStat
 				strWCustomer = string.Format("{0}='{1}'","CustomerID",CustomerID.Replace("'","''"));
 				DateTime BeginTime = Convert.ToDateTime(UDTEBeginTime.Value);
 				DateTime EndTime = Convert.ToDateTime(UDTEEndTime.Value);
-				strWTime = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}'","SettleFlagDate",BeginTime,EndTime);
+				strWTime = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'","SettleFlagDate",BeginTime,EndTime);
 				strWJobStatus = string.Format("{0}='{1}'","JobStatusID","Finish");
 				if (UOSTransitType.Value.ToString() == "All")
 					strWTransType = "1=1";
@@ -666,7 +666,7 @@ namespace DormeVan.WinStat
 					}
 					else
 						strText = strText + " OR StatName='毛利'";
-				return strText;
+				return flag ? "1=0" : strText;	// nothing ticked: no series
 			}
 			catch(Exception ex)
 			{

@@ -628,7 +628,7 @@ namespace DormeVan.WinStat
 
 				DateTime dtBeginTime = Convert.ToDateTime(this.UDTEBeginTime.Value);
 				DateTime dtEndTime = Convert.ToDateTime(this.UDTEEndTime.Value);
-				strTime = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd}'","SettleFlagDate",dtBeginTime,dtEndTime);
+				strTime = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'","SettleFlagDate",dtBeginTime,dtEndTime);
 
 				//作业状态必须为完成
 				strJobStatus = string.Format("{0}='{1}'","JobStatusID","Finish");
@@ -759,7 +759,7 @@ namespace DormeVan.WinStat
 					else
 						strFilter += " OR StatName='毛利'";
 
-				return strFilter;
+				return blnFirst ? "1=0" : strFilter;	// nothing ticked: no series
 			}
 			catch(Exception ex)
 			{

@@ -50,7 +50,7 @@ namespace DormeVan.WinStat.Tests
 					Get<UltraDateTimeEditor>(f, "UDTECloseDate").Value = from + DateTime.Now.TimeOfDay;
 					Get<UltraDateTimeEditor>(f, "ultraDateTimeEditor2").Value = To;
 				});
-				Assert.Equal(" WHERE CarrierID='K001' AND ETD<='" + Convert.ToString(To) + "' AND ETD>='" + Convert.ToString(from) + "'", Messages.Single());
+				Assert.Equal(" WHERE CarrierID='K001' AND ETD<='" + D(To) + "' AND ETD>='" + D(from) + "'", Messages.Single());
 				DataTable rows = Result(v), expected = Sql("SELECT j.JobID, c.CoagentShort, p.PortName FROM Job j JOIN Coagent c ON c.CoagentID=j.CarrierID"
 					+ " JOIN Port p ON p.PortID=j.POL WHERE j.CarrierID='K001' AND j.ETD BETWEEN '" + D(from) + "' AND '" + D(To) + "' ORDER BY j.JobID");
 				Assert.Equal(expected.Rows.Cast<DataRow>().Select(r => r["JobID"] + "|" + r["CoagentShort"] + "|" + r["PortName"]),
@@ -72,8 +72,8 @@ namespace DormeVan.WinStat.Tests
 				Get<UltraDateTimeEditor>(f, "ultraDateTimeEditor3").Value = To;
 				Get<UltraDateTimeEditor>(f, "ultraDateTimeEditor4").Value = From;
 			});
-			Assert.Equal(" WHERE CoagentID='C001' AND JobID IN(SELECT Job.JobID FROM Job WHERE Job.ETD<='" + Convert.ToString(To)
-				+ "' AND Job.ETD>='" + Convert.ToString(From) + "')", Regex.Replace(Messages.Single(), @"\s+", " "));
+			Assert.Equal(" WHERE CoagentID='C001' AND JobID IN(SELECT Job.JobID FROM Job WHERE Job.ETD<='" + D(To)
+				+ "' AND Job.ETD>='" + D(From) + "')", Regex.Replace(Messages.Single(), @"\s+", " "));
 			DataTable rows = Result(v), expected = Sql("SELECT b.JobBalanceID, f.DefCN, m.MoneyTypeDefCN FROM JobBalance b JOIN Job j ON j.JobID=b.JobID"
 				+ " JOIN FeeType f ON f.ID=b.FeeTypeID JOIN MoneyType m ON m.MoneyTypeID=b.MoneyTypeID"
 				+ " WHERE b.CoagentID='C001' AND j.ETD BETWEEN '" + D(From) + "' AND '" + D(To) + "' ORDER BY b.JobBalanceID");
@@ -94,7 +94,7 @@ namespace DormeVan.WinStat.Tests
 				Get<UltraDateTimeEditor>(f, "ultraDateTimeEditor1").Value = etd;
 				Get<UltraTextEditor>(f, "uteJobID").Text = job["JobID"].ToString();
 			});
-			Assert.Equal(" WHERE dt>='" + Convert.ToString(etd) + "' AND JobID='" + job["JobID"] + "'", Messages.Single());
+			Assert.Equal(" WHERE dt>='" + D(etd) + "' AND JobID='" + job["JobID"] + "'", Messages.Single());
 			DataTable rows = Result(v);
 			Assert.Equal("JobBalance", rows.TableName);
 			Assert.Equal(Sql("SELECT JobBalanceID, CoagentID FROM JobBalance WHERE JobID='" + job["JobID"] + "' ORDER BY JobBalanceID").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]),
@@ -196,9 +196,11 @@ namespace DormeVan.WinStat.Tests
 				Click(f, "UBSave");
 				Get<UltraCombo>(f, "UCTemplateType").Value = "StatJobBal";
 				Click(f, "UBSave");
+				Get<UltraCombo>(f, "UCTemplateType").Value = null;	// the user clears the type again
+				Click(f, "UBSave");
 				Click(f, "UBClose");
 			}, "新增报表模版");
-			Assert.Equal(new[] { "请选择模版类型！", "请输入模版描述！" }, Messages);
+			Assert.Equal(new[] { "请选择模版类型！", "请输入模版描述！", "请选择模版类型！" }, Messages);
 			Assert.Equal(DialogResult.Cancel, n.DialogResult);
 			Assert.Equal(count, Sql("SELECT * FROM Template").Rows.Count);
 		}

@@ -126,8 +126,10 @@ namespace DormeVan.WinStat.Tests
 		public void PrintFillsTheHeaderFieldsOfRowZeroAndUsesTheTabsTemplate()
 		{
 			Form f = Open("frmStat");
+			int reported = Reported();
 			Click(f, "UDDBPrint");
 			Assert.Equal(new[] { "没有可打印的数据，请先统计！" }, Messages);
+			Assert.Equal(reported, Reported());
 
 			Click(f, "UBQuery");
 			Click(f, "UDDBPrint");
@@ -152,6 +154,21 @@ namespace DormeVan.WinStat.Tests
 			Assert.Equal(first.AddMonths(-1), row["BeginDate"]);
 			Assert.Equal("帐款统计", ((frmBase)f).LastReport.Title);
 			Assert.Equal(new[] { "没有可打印的数据，请先统计！" }, Messages);
+		}
+
+		[Fact]
+		public void AJobSettledDuringTheEndDayIsInTheRange()
+		{
+			DataRow job = Sql("SELECT JobID, CAST(SettleFlagDate AS TEXT) AS SettleFlagDate FROM Job WHERE SettleFlagDate " + range + " LIMIT 1").Rows[0];
+			Sql(string.Format("UPDATE Job SET SettleFlagDate='{0:yyyy-MM-dd} 15:30:00' WHERE JobID='{1}'", first.AddDays(-1), job["JobID"]));
+			try
+			{
+				Form f = Open("frmStat");
+				Navigate(f, "StatAccount");
+				Click(f, "UBQuery");
+				Assert.Contains(job["JobID"].ToString(), Col(Grid(f, "UGStat"), "JobID"));
+			}
+			finally { Sql(string.Format("UPDATE Job SET SettleFlagDate='{0}' WHERE JobID='{1}'", job["SettleFlagDate"], job["JobID"])); }
 		}
 
 		[Fact]

@@ -262,7 +262,7 @@ namespace DormeVan.WinStat.UserControls
 		{
 			Hashtable base_t = new Hashtable() ;
 			base_t.Add("BegDate",this.UDTEBegDate.DateTime.ToString("yyyy-MM-dd"));
-			base_t.Add("EndDate",this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd"));
+			base_t.Add("EndDate",this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
 			base_t.Add("FundEndDate",this.UDTEFundEndDate.DateTime.ToString("yyyy-MM-dd"));
 			// Option set values are passed as they are; job status values are SQL condition text
 			// such as "1=1".

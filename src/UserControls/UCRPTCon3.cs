@@ -304,7 +304,7 @@ namespace DormeVan.WinStat.UserControls
 			// 组合框的值是完整条件：未选时 "1=1"，否则 "列='值'"（单引号加倍）；CustomerID 与 CoagentID 均取自客户。
 			Hashtable returnFactor = new Hashtable();
 			returnFactor.Add("BegDate",UDTEBegDate.DateTime.ToString("yyyy-MM-dd"));
-			returnFactor.Add("EndDate",UDTEEndDate.DateTime.ToString("yyyy-MM-dd"));
+			returnFactor.Add("EndDate",UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
 			returnFactor.Add("CJobStatusID",GHelper.GetDBString(this.UOSCJobStatus.Value));
 			returnFactor.Add("CBranchID",Predicate("BranchID",UCBranch));
 			returnFactor.Add("CustomerID",Predicate("CustomerID",UCCustomer));

@@ -302,7 +302,7 @@ namespace DormeVan.WinStat.UserControls
 
 			// Dates are passed as invariant-looking "yyyy-MM-dd" text, not DateTime values.
 			retHashTable.Add("BegDate", this.UDTEBegDate.DateTime.ToString("yyyy-MM-dd"));
-			retHashTable.Add("EndDate", this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd"));
+			retHashTable.Add("EndDate", this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
 			retHashTable.Add("FundBegDate", this.UDTEFundBegDate.DateTime.ToString("yyyy-MM-dd"));
 			retHashTable.Add("FundEndDate", this.UDTEFundEndDate.DateTime.ToString("yyyy-MM-dd"));
 			// DateManner holds a date column name and JobStatusID holds a condition text such as

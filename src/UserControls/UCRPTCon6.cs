@@ -197,7 +197,7 @@ namespace DormeVan.WinStat.UserControls
 		{
 			Hashtable returnFactor = new Hashtable();
 			returnFactor.Add("BegDate",UDTEBegDate.DateTime.ToString("yyyy-MM-dd"));
-			returnFactor.Add("EndDate",UDTEEndDate.DateTime.ToString("yyyy-MM-dd"));
+			returnFactor.Add("EndDate",UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
 			returnFactor.Add("JobStatusID",this.UOSJobStatus.Value);
 			return returnFactor;
 		}

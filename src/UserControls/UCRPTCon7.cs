@@ -164,7 +164,7 @@ namespace DormeVan.WinStat.UserControls
 		{
 			Hashtable returnFactor = new Hashtable();
 			returnFactor.Add("BegDate",UDTEBegDate.DateTime.ToString("yyyy-MM-dd"));
-			returnFactor.Add("EndDate",UDTEEndDate.DateTime.ToString("yyyy-MM-dd"));
+			returnFactor.Add("EndDate",UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
 			return returnFactor;
 		}
 

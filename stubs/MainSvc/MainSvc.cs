@@ -67,7 +67,7 @@ namespace DormeVan.Client.WebSvc.MainSvc
 			if (mode == "1")
 				return Filters(spName, where, last);
 			if (mode == "2")
-				return Set(Query("StatReport", "SELECT * FROM " + spName + Norm(where + " AND (" + Or1(last) + ")"), false));
+				return Set(Query("StatReport", "SELECT * FROM " + spName + where + " AND (" + Or1(last) + ")", false));
 			throw new ArgumentException("Unknown mode " + mode);
 		}
 
@@ -109,14 +109,14 @@ namespace DormeVan.Client.WebSvc.MainSvc
 			return Set(Query("StatBusi", "SELECT " + col + " AS StatName, COUNT(*) AS JobAmount, IFNULL(SUM(Container20Amount),0) AS Container20Amount,"
 				+ " IFNULL(SUM(Container40Amount),0) AS Container40Amount, IFNULL(SUM(Container40HQAmount),0) AS Container40HQAmount,"
 				+ " IFNULL(SUM(ContainerSumT),0) AS ContainerSumT, IFNULL(SUM(GrossProfit),0) AS GrossProfit, IFNULL(SUM(Pieces),0) AS Pieces,"
-				+ " IFNULL(SUM(GrossWeight),0) AS GrossWeight, IFNULL(SUM(Measurement),0) AS Measurement FROM StatJob " + Norm(where)
+				+ " IFNULL(SUM(GrossWeight),0) AS GrossWeight, IFNULL(SUM(Measurement),0) AS Measurement FROM StatJob " + where
 				+ " GROUP BY " + col + " ORDER BY JobAmount DESC, StatName", false));
 		}
 
 		// Table "StatTrend": rows 作业数, T, 毛重, 体积, 毛利; one column 'yyyy-MM' per month of the SettleFlagDate range (else of the rows found).
 		public DataSet GetTrendStat(string where)
 		{
-			string w = Norm(where);
+			string w = where;
 			var src = Query("Month", "SELECT substr(SettleFlagDate,1,7) AS M, COUNT(*) AS N, SUM(ContainerSumT) AS T, SUM(GrossWeight) AS W,"
 				+ " SUM(Measurement) AS V, SUM(GrossProfit) AS P FROM StatJob " + w + " GROUP BY 1 ORDER BY 1", false);
 			var t = new DataTable("StatTrend");
@@ -145,13 +145,13 @@ namespace DormeVan.Client.WebSvc.MainSvc
 			return Set(t);
 		}
 
-		public DataSet GetStatJob(string where) { return Set(Query("StatJob", "SELECT * FROM StatJob " + Norm(where), false)); }
+		public DataSet GetStatJob(string where) { return Set(Query("StatJob", "SELECT * FROM StatJob " + where, false)); }
 
-		public DataSet GetStatJobBalance(string where) { return Set(Query("StatJobBalance", "SELECT * FROM StatJobBalance " + Norm(where), false)); }
+		public DataSet GetStatJobBalance(string where) { return Set(Query("StatJobBalance", "SELECT * FROM StatJobBalance " + where, false)); }
 
-		public DataSet GetJobBalanceByCondition(string where) { return Set(Query("JobBalance", "SELECT * FROM JobBalance " + Norm(where), false)); }
+		public DataSet GetJobBalanceByCondition(string where) { return Set(Query("JobBalance", "SELECT * FROM JobBalance " + where, false)); }
 
-		public DataSet GetTemplateByCondition(string where) { return Templates("SELECT * FROM Template " + Norm(where)); }
+		public DataSet GetTemplateByCondition(string where) { return Templates("SELECT * FROM Template " + where); }
 
 		public DataSet GetTemplateByTemplateID(string templateID) { return Templates("SELECT * FROM Template WHERE TemplateID=@p0", templateID); }
 
@@ -212,7 +212,7 @@ namespace DormeVan.Client.WebSvc.MainSvc
 			Ident(col);
 			string[] r = RefOf(col);
 			return Set(Query("StatFilter", "SELECT 0 AS Checked, @p0 AS FilterType, t.v AS FilterValue, " + (r == null ? "t.v" : "IFNULL(r." + r[2] + ", t.v)")
-				+ " AS FilterDisplay, NULL AS Memo FROM (SELECT DISTINCT " + col + " AS v FROM " + from + " " + Norm(where) + ") t"
+				+ " AS FilterDisplay, NULL AS Memo FROM (SELECT DISTINCT " + col + " AS v FROM " + from + " " + where + ") t"
 				+ (r == null ? "" : " LEFT JOIN " + r[0] + " r ON r." + r[1] + "=t.v") + " WHERE IFNULL(t.v,'')<>'' ORDER BY 4, 3", false, col));
 		}
 
@@ -274,22 +274,7 @@ namespace DormeVan.Client.WebSvc.MainSvc
 		static string Where(string where)
 		{
 			string body = Regex.Replace(where ?? "", @"^\s*WHERE\b", "", RegexOptions.IgnoreCase);
-			return Norm(" WHERE (" + Or1(body) + ")");
-		}
-
-		// Date literals in the client's culture format (frmCustomRptCondition writes Convert.ToString(DateTime)) become 'yyyy-MM-dd[ HH:mm:ss]', as the
-		// server database's implicit conversion would read them; the dates here are such text.
-		static string Norm(string where)
-		{
-			return Regex.Replace(where ?? "", @"'(\d{1,4}[-/.]\d{1,2}[-/.]\d{1,4}(?:[ T][^']*)?)'", m =>
-			{
-				DateTime d;
-				string s = m.Groups[1].Value;
-				if (Regex.IsMatch(s, @"^\d{4}-\d{2}-\d{2}$") || !DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)
-					&& !DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-					return m.Value;
-				return "'" + d.ToString(d.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
-			});
+			return " WHERE (" + Or1(body) + ")";
 		}
 
 		static DataSet Set(params DataTable[] tables)

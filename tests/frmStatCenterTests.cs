@@ -190,10 +190,7 @@ namespace DormeVan.WinStat.Tests
 		public void PrintFillsTheHeaderRowAndShowsTheReport()
 		{
 			Form f = Open("frmStatCenter");
-			int reported = Reported();
-			Click(f, "UDDBPrint");
-			Assert.Equal(new[] { "没有可打印的数据，请先统计！" }, Messages);
-			Assert.Equal(reported, Reported());
+			PrintShowsNoData(f);
 			Click(f, "UBQuery");
 			Click(f, "UDDBPrint");
 			DataRow r = Get<DataSet>(f, "dsFile").Tables["File"].Rows[0];
@@ -212,10 +209,7 @@ namespace DormeVan.WinStat.Tests
 			Click(f, "UBQuery");
 			Click(f, "UDDBPrint");
 			Select(f, "C203");
-			int reported = Reported();
-			Click(f, "UDDBPrint");	// the other item's rows are cleared: nothing to print
-			Assert.Equal(new[] { "没有可打印的数据，请先统计！" }, Messages);
-			Assert.Equal(reported, Reported());
+			PrintShowsNoData(f);	// the other item's rows are cleared: nothing to print
 			UltraGridBand band = Get<UltraGrid>(f, "UGStat").DisplayLayout.Bands[0];
 			DataTable t = Result(f);
 			Assert.All(t.Columns.Cast<DataColumn>().Skip(t.Columns["起始时间"].Ordinal), c => Assert.True(band.Columns[c.ColumnName].Hidden, c.ColumnName));

@@ -218,9 +218,7 @@ namespace DormeVan.WinStat.Tests
 		public void PrintFillsTheHeaderRowAndShowsTheReport()
 		{
 			Form f = Open("frmStatReport");
-			int reported = Reported();
-			Click(f, "UDDBPrint");
-			Assert.Equal(new[] { "没有可打印的数据，请先统计！" }, Messages);
+			PrintShowsNoData(f);
 			Messages.Clear();
 			DataRow op = Sql("SELECT * FROM Operator WHERE OperatorID='" + frmMain.operatorID + "'").Rows[0];
 			DataRow br = Sql("SELECT b.* FROM Branch b WHERE BranchID='" + frmMain.branchID + "'").Rows[0];
@@ -248,9 +246,7 @@ namespace DormeVan.WinStat.Tests
 					Sql("SELECT CompanyNameEN FROM Company").Rows[0][0] }, h.ItemArray.Skip(h.Table.Columns["登录用户名"].Ordinal).ToArray());
 			}
 			Pick(f, "R101");	// another item clears the rows: nothing to print
-			Click(f, "UDDBPrint");
-			Assert.Equal(new[] { "没有可打印的数据，请先统计！" }, Messages);
-			Assert.Equal(reported, Reported());
+			PrintShowsNoData(f);
 		}
 
 		[Fact]

@@ -126,10 +126,7 @@ namespace DormeVan.WinStat.Tests
 		public void PrintFillsTheHeaderFieldsOfRowZeroAndUsesTheTabsTemplate()
 		{
 			Form f = Open("frmStat");
-			int reported = Reported();
-			Click(f, "UDDBPrint");
-			Assert.Equal(new[] { "没有可打印的数据，请先统计！" }, Messages);
-			Assert.Equal(reported, Reported());
+			PrintShowsNoData(f);
 
 			Click(f, "UBQuery");
 			Click(f, "UDDBPrint");

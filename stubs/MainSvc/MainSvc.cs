@@ -116,15 +116,14 @@ namespace DormeVan.Client.WebSvc.MainSvc
 		// Table "StatTrend": rows 作业数, T, 毛重, 体积, 毛利; one column 'yyyy-MM' per month of the SettleFlagDate range (else of the rows found).
 		public DataSet GetTrendStat(string where)
 		{
-			string w = where;
 			var src = Query("Month", "SELECT substr(SettleFlagDate,1,7) AS M, COUNT(*) AS N, SUM(ContainerSumT) AS T, SUM(GrossWeight) AS W,"
-				+ " SUM(Measurement) AS V, SUM(GrossProfit) AS P FROM StatJob " + w + " GROUP BY 1 ORDER BY 1", false);
+				+ " SUM(Measurement) AS V, SUM(GrossProfit) AS P FROM StatJob " + where + " GROUP BY 1 ORDER BY 1", false);
 			var t = new DataTable("StatTrend");
 			t.Columns.Add("StatName", typeof(string));
 			if (src.Rows.Count == 0)
 				return Set(t);
 			DateTime from, to;
-			Match m = Regex.Match(w, @"SettleFlagDate\s+BETWEEN\s+'([^']*)'\s+AND\s+'([^']*)'", RegexOptions.IgnoreCase);
+			Match m = Regex.Match(where ?? "", @"SettleFlagDate\s+BETWEEN\s+'([^']*)'\s+AND\s+'([^']*)'", RegexOptions.IgnoreCase);
 			if (!m.Success || !DateTime.TryParse(m.Groups[1].Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out from)
 				|| !DateTime.TryParse(m.Groups[2].Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out to) || to < from || to > from.AddYears(10))
 			{

@@ -409,6 +409,7 @@ namespace DormeVan.WinStat
 					if ( DialogResult.OK == dlgCondition.ShowDialog(this) )
 						//查询报表
 						LoadReport(dlgCondition.condition);
+					dlgCondition.Dispose();
 				}
 			}
 			catch(Exception ex)

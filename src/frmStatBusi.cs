@@ -675,7 +675,13 @@ namespace DormeVan.WinStat
           Binding();
         }
         else
+        {
+          // 没有结果时清空上次的图形和列表
+          UCChart.Data.DataSource = null;
+          UCChart.Data.DataBind();
+          UGGrid.DataSource = null;
           Helper.MsgInformation("没有符合条件的数据,请重新输入有效查询条件再进行统计和分析！");
+        }
       }
       catch(Exception ex)
       {

@@ -735,7 +735,8 @@ namespace DormeVan.WinStat
 				DataRow[] row = frmMain.memoryDB.Tables["SecuObj"].Select("SecuObjID='"+secuObjID+"'");
 				if(row.Length>0)
 				{
-					this.PNLButton.Controls.Clear();
+					while(this.PNLButton.Controls.Count>0)
+						this.PNLButton.Controls[0].Dispose();
 					string Attribute4 = GHelper.GetDBString(row[0]["Attribute4"]);
 					// 分离成所需格式字串写入按钮
 					string[] butArray = Attribute4.Split('|');
@@ -974,6 +975,7 @@ namespace DormeVan.WinStat
 					string Attribute5 = GHelper.GetDBString(row[0]["Attribute5"]);
 					// 切换前先释放种界面
 
+					Control oldUCRPT=(Control)this.UCRPT;
 					this.PNLCondition.Controls.Clear();
 				
 					// 读取首位，确定用哪个条件界面
@@ -1014,6 +1016,8 @@ namespace DormeVan.WinStat
 					}			
 					if(this.UCRPT!=null)
                     this.PNLCondition.Controls.Add((Control)this.UCRPT);			
+					if(oldUCRPT!=null && oldUCRPT!=this.UCRPT)
+						oldUCRPT.Dispose();
 				}
 			}
 			catch( Exception exc )

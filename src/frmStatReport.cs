@@ -2095,7 +2095,8 @@ namespace DormeVan.WinStat
                 {
                     // The panel is cleared only when the row is found. For an unknown key the
                     // previous report's buttons stay.
-                    this.PNLButton.Controls.Clear();
+                    while (this.PNLButton.Controls.Count > 0)
+                        this.PNLButton.Controls[0].Dispose();
                     string sQueryButtons = DormeVan.Common.GHelper.GetDBString(rows[0]["Attribute4"]);
                     string[] sButtons = sQueryButtons.Split(new char[] { '|' });
                     // Attribute4 holds "tag|text|tag|text…" pairs. The bound i <= Length-2 keeps

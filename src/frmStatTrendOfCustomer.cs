@@ -577,7 +577,13 @@ namespace DormeVan.WinStat
 				if (this.dsStat !=null && this.dsStat.Tables["StatTrend"].Rows.Count>0)
 					this.Binding();
 				else
+				{
+					// 没有结果时清空上次的图形和列表
+					this.UCChart.Data.DataSource = null;
+					this.UCChart.Data.DataBind();
+					this.UGGrid.DataSource = null;
 					Helper.MsgInformation("没有符合条件的数据,请重新输入有效查询条件再进行统计和分析！");
+				}
 			}
 			catch(Exception ex)
 			{

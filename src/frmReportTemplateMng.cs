@@ -542,11 +542,10 @@ namespace DormeVan.WinStat
 				if (!this.isLoading && this.UCTemplateType.SelectedRow != null)
 				{    
 					
-					Object TebleFile = this.UCTemplateType.SelectedRow.Cells["TemplateTypeFile"].Value ;
-					string a1 = TebleFile.ToString();
+					string templateTypeFile = this.UCTemplateType.SelectedRow.Cells["TemplateTypeFile"].Value.ToString();
 
-					string TebleFilePath= System.IO.Path.Combine ( System.IO.Path.Combine(DormeVan.WinMain.frmMain.startupPath, "Templates"), a1);
-					this.ardMain.LoadReport(TebleFilePath);
+					string templateTypeFilePath= System.IO.Path.Combine ( System.IO.Path.Combine(DormeVan.WinMain.frmMain.startupPath, "Templates"), templateTypeFile);
+					this.ardMain.LoadReport(templateTypeFilePath);
 
 					// The binding is set after LoadReport so that it applies to the report just
 					// loaded.
@@ -572,7 +571,7 @@ namespace DormeVan.WinStat
 				if(Helper.IsEmpty(this.UCTemplateType,"请选择模版类型！")) return;
 				if(Helper.IsEmpty(this.UTEDescription,"请输入模版描述！")) return;
 
-				bool saveStatue = false;
+				bool saveStatus = false;
 
 				
 				object TemplateTypeID = Helper.GetControlValue(this.UCTemplateType);
@@ -584,21 +583,19 @@ namespace DormeVan.WinStat
 				// Zip the file that SaveReport just wrote. This order matters: zipping first would
 				// store the previous contents of temp.rpx.
 				byte [] zipRpx = DormeVan.WinMain.Helper.ZipFileToByte( tmpRpxFile );		
-				
-				object zipRpx1 = zipRpx;
 
 				//　新增
 				if(this.mode=="N")
 				{
 					// New mode adds one row to the empty TemplateData made in SetDefaultValue; a
 					// later save, after one that failed, fills that same row again.
-					System.Data.DataTable dtTemplater = templateData.Tables["Template"];
-					System.Data.DataRow dr = dtTemplater.Rows.Count > 0 ? dtTemplater.Rows[0] : dtTemplater.NewRow();
+					System.Data.DataTable dtTemplate = templateData.Tables["Template"];
+					System.Data.DataRow dr = dtTemplate.Rows.Count > 0 ? dtTemplate.Rows[0] : dtTemplate.NewRow();
 					dr["TemplateTypeID"] = TemplateTypeID ;
 					dr["TemplateDesc"] =  TemplateDesc;
-					dr["TemplateContent"] =  zipRpx1;
+					dr["TemplateContent"] =  zipRpx;
 					dr["IsDefault"] = IsDefault ;
-					if (dr.RowState == System.Data.DataRowState.Detached) dtTemplater.Rows.Add(dr);
+					if (dr.RowState == System.Data.DataRowState.Detached) dtTemplate.Rows.Add(dr);
 				}
 
 				//  修改
@@ -609,7 +606,7 @@ namespace DormeVan.WinStat
 					System.Data.DataRow dr = templateData.Tables["Template"].Rows[0] ;
 					dr["TemplateTypeID"] = TemplateTypeID ;
 					dr["TemplateDesc"] =  TemplateDesc;
-					dr["TemplateContent"] =  zipRpx1;
+					dr["TemplateContent"] =  zipRpx;
 					dr["IsDefault"] = IsDefault ;
 				}
 
@@ -619,7 +616,7 @@ namespace DormeVan.WinStat
 					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor ;
 					// The set is passed by ref, so the service can hand back its own copy in
 					// templateData.
-					saveStatue = WebServicesLayer.SaveTemplate(ref templateData);
+					saveStatus = WebServicesLayer.SaveTemplate(ref templateData);
 				}
 				finally
 				{
@@ -627,7 +624,7 @@ namespace DormeVan.WinStat
 					System.Windows.Forms.Cursor.Current = currCursor;
 				}
 				
-				if (saveStatue)
+				if (saveStatus)
 				{
 					Helper.MsgInformation("保存成功");
 					// Setting DialogResult closes the form when it is shown modally and reports

@@ -2112,15 +2112,15 @@ namespace DormeVan.WinStat
                     strFilter_POD, strFilter_Coagent, strFilter_Branch, strFilter_Sales, strFilter_OP, strFilter_TransitMode);
 
                 //权限
-                String strSecutiry = Helper.GetSecuString(this.Name);
-                if (strSecutiry == "")
+                String strSecurity = Helper.GetSecuString(this.Name);
+                if (strSecurity == "")
                 {
                     Helper.MsgInformation("没有配置查询权限，请在角色管理中检查是否配置了帐单管理的查询权限！");
                     return;
                 }
 
                 //组合权限
-                strFilter += " AND (" + strSecutiry + ")";
+                strFilter += " AND (" + strSecurity + ")";
 
                 dsJob = WebServicesLayer.GetStatJob(strFilter);
 

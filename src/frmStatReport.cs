@@ -1750,8 +1750,7 @@ namespace DormeVan.WinStat
 						// lookup.
 						this.ULB.Groups.Add(parentKey,DormeVan.Common.GHelper.GetDBString(row["SecuObjNameCN"]));
 
-						System.Data.DataTable dt1 = DormeVan.WinMain.frmMain.secuObjData.Tables["SecuObj"];
-						DataRow[] rows2 = dt1.Select("SecuObjCatalogID='CtrlItem' AND SecuObjType='"+this.Name+"."+this.ULB.Name+"' AND ParentID='"+parentID+"'",
+						DataRow[] rows2 = dt.Select("SecuObjCatalogID='CtrlItem' AND SecuObjType='"+this.Name+"."+this.ULB.Name+"' AND ParentID='"+parentID+"'",
 							"SN");
 						foreach(DataRow row2 in rows2)
 							this.ULB.Groups[parentKey].Items.Add(DormeVan.Common.GHelper.GetDBString(row2["SecuObjID"]),DormeVan.Common.GHelper.GetDBString(row2["SecuObjNameCN"]));
@@ -2066,17 +2065,17 @@ namespace DormeVan.WinStat
                 DataView dv = new DataView();
                 dv.Table = DormeVan.WinMain.frmMain.memoryDB.Tables["Template"];
                 dv.RowFilter = "TemplateTypeID='StatReport' AND SecuObjID='" + secuObjID + "'";
-                string temp = string.Empty;
+                string templateID = string.Empty;
                 foreach (DataRowView drv in dv)
                 {
                     vl.ValueListItems.Add(drv["TemplateID"].ToString(), drv["TemplateDesc"].ToString());
                     // IsDefault must hold a value, since Convert.ToBoolean throws on DBNull. If
                     // several templates are default, the last in view order wins.
                     if (Convert.ToBoolean(drv["IsDefault"]))
-                        temp = DormeVan.WinMain.Helper.GetDBString(drv["TemplateID"]);
+                        templateID = DormeVan.WinMain.Helper.GetDBString(drv["TemplateID"]);
                 }
                 ((ComboBoxTool)this.UTM.Tools["Template"]).ValueList = vl;
-                ((ComboBoxTool)this.UTM.Tools["Template"]).Value = temp;
+                ((ComboBoxTool)this.UTM.Tools["Template"]).Value = templateID;
             }
             catch (Exception objException)
             {
@@ -2246,7 +2245,7 @@ namespace DormeVan.WinStat
                     this.UGStatFilter.ActiveRow = ugr;
                     return;
                 }
-            };
+            }
             ugr = UGStatFilter.GetRow(Infragistics.Win.UltraWinGrid.ChildRow.First);
             while (ugr != null)
             {

@@ -591,36 +591,36 @@ namespace DormeVan.WinStat
                 if (DormeVan.WinMain.Helper.IsEmpty(this.UDTEEndTime, DormeVan.WinMain.Helper.GetResString("请选择结束时间"))) return;
                 if (DormeVan.WinMain.Helper.IsEmpty(this.UCBranch, DormeVan.WinMain.Helper.GetResString("请选择分公司"))) return;
                 string strWhere = string.Empty;
-                string strWhereu = string.Empty;
-                string strWheret = string.Empty;
-                string strWherej = string.Empty;
-                string strWheres = string.Empty;
-                string strWhereTT = string.Empty;
+                string strWhereBranch = string.Empty;
+                string strWhereTime = string.Empty;
+                string strWhereJobStatus = string.Empty;
+                string strWhereTransitType = string.Empty;
+                string strWhereTransitMode = string.Empty;
                 //分公司
-                string bid = this.UCBranch.Value.ToString();
-                strWhereu = System.String.Format("{0}='{1}'", "BranchID", bid.Replace("'", "''"));
+                string branchID = this.UCBranch.Value.ToString();
+                strWhereBranch = System.String.Format("{0}='{1}'", "BranchID", branchID.Replace("'", "''"));
                 //日期
-                System.DateTime date1 = Convert.ToDateTime(this.UDTEBeginTime.Value);
-                System.DateTime date2 = Convert.ToDateTime(this.UDTEEndTime.Value);
-                strWheret = System.String.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", date1, date2);
+                System.DateTime beginTime = Convert.ToDateTime(this.UDTEBeginTime.Value);
+                System.DateTime endTime = Convert.ToDateTime(this.UDTEEndTime.Value);
+                strWhereTime = System.String.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", beginTime, endTime);
                 //已经结算
-                strWherej = System.String.Format("{0}='{1}'", "JobStatusID", "Finish");
+                strWhereJobStatus = System.String.Format("{0}='{1}'", "JobStatusID", "Finish");
                 //是否限制运输类型
                 if (this.UOSTransitType.Value.ToString() == "All")
-                    strWheres = "1=1";
+                    strWhereTransitType = "1=1";
                 else               
-                    strWheres = System.String.Format("{0}='{1}'", "TransitTypeID", this.UOSTransitType.Value.ToString());
+                    strWhereTransitType = System.String.Format("{0}='{1}'", "TransitTypeID", this.UOSTransitType.Value.ToString());
                 //是否限制运输方式
                 if (this.UOSTransitMode.Value.ToString() == "All")
-                    strWhereTT = "1=1";
+                    strWhereTransitMode = "1=1";
                 else                
-                    strWhereTT = System.String.Format("{0}='{1}'", "TransitModeID", this.UOSTransitMode.Value.ToString());
+                    strWhereTransitMode = System.String.Format("{0}='{1}'", "TransitModeID", this.UOSTransitMode.Value.ToString());
 
-                strWhere = System.String.Format("WHERE ({0}) AND ({1}) AND ({2}) AND ({3}) AND ({4})", strWhereu, strWheret, strWherej, strWheres, strWhereTT);
+                strWhere = System.String.Format("WHERE ({0}) AND ({1}) AND ({2}) AND ({3}) AND ({4})", strWhereBranch, strWhereTime, strWhereJobStatus, strWhereTransitType, strWhereTransitMode);
 
-                string _securityString = DormeVan.WinMain.Helper.GetSecuString(this.Name);
-                if (_securityString == "") _securityString = "1=1";
-                strWhere = strWhere + " AND (" + _securityString + ")";
+                string securityString = DormeVan.WinMain.Helper.GetSecuString(this.Name);
+                if (securityString == "") securityString = "1=1";
+                strWhere = strWhere + " AND (" + securityString + ")";
                 this.dsStat = DormeVan.WinMain.WebServicesLayer.GetTrendStat(strWhere);
                 //正确统计并且有趋势分析结果
                 if (this.dsStat != null && this.dsStat.Tables["StatTrend"].Rows.Count > 0)
@@ -634,10 +634,10 @@ namespace DormeVan.WinStat
                     DormeVan.WinMain.Helper.MsgInformation("没有符合条件的数据,请重新输入有效查询条件再进行统计和分析！");
                 }
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                DormeVan.WinMain.WebServicesLayer.ReportException("Operator:" + DormeVan.WinMain.frmMain.operatorID + f.ToString());
-                throw f;
+                DormeVan.WinMain.WebServicesLayer.ReportException("Operator:" + DormeVan.WinMain.frmMain.operatorID + ex.ToString());
+                throw ex;
             }
         }
 
@@ -660,13 +660,13 @@ namespace DormeVan.WinStat
             {
                 if (this.dsStat != null && this.dsStat.Tables["StatTrend"].Rows.Count > 0)
                 {
-                    string statname = this.GetFilterString();
+                    string filterString = this.GetFilterString();
 
-                    System.Data.DataView drTrend = new System.Data.DataView();
-                    drTrend.Table = this.dsStat.Tables["StatTrend"];
-                    drTrend.RowFilter = statname;
+                    System.Data.DataView dvTrend = new System.Data.DataView();
+                    dvTrend.Table = this.dsStat.Tables["StatTrend"];
+                    dvTrend.RowFilter = filterString;
 
-                    this.UCChart.Data.DataSource = drTrend;
+                    this.UCChart.Data.DataSource = dvTrend;
                     this.UCChart.Data.DataBind();
 
                     this.UGGrid.DataSource = this.dsStat.Tables["StatTrend"].DefaultView;
@@ -687,13 +687,13 @@ namespace DormeVan.WinStat
             try
             {
                 string filterStr = string.Empty;
-                bool flag = true;
+                bool first = true;
                 if (this.UCEJobAmount.Checked)
                 {
-                    if (flag)
+                    if (first)
                     {
                         filterStr += "StatName='作业数'";
-                        flag = false;
+                        first = false;
                     }
                     else
                         filterStr = filterStr + " OR StatName='作业数'";
@@ -701,45 +701,45 @@ namespace DormeVan.WinStat
 
                 if (this.UCEContainerSumT.Checked)
                 {
-                    if (flag)
+                    if (first)
                     {
                         filterStr += "StatName='T'";
-                        flag = false;
+                        first = false;
                     }
                     else
                         filterStr = filterStr + " OR StatName='T'";
                 }
                 if (this.UCEGrossWeight.Checked)
                 {
-                    if (flag)
+                    if (first)
                     {
                         filterStr += "StatName='毛重'";
-                        flag = false;
+                        first = false;
                     }
                     else
                         filterStr = filterStr + " OR StatName='毛重'";
                 }
                 if (this.UCEMeasurement.Checked)
                 {
-                    if (flag)
+                    if (first)
                     {
                         filterStr += "StatName='体积'";
-                        flag = false;
+                        first = false;
                     }
                     else
                         filterStr = filterStr + " OR StatName='体积'";
                 }
                 if (this.UCEGrossProfit.Checked)
                 {
-                    if (flag)
+                    if (first)
                     {
                         filterStr += "StatName='毛利'";
-                        flag = false;
+                        first = false;
                     }
                     else
                         filterStr = filterStr + " OR StatName='毛利'";
                 }
-                return flag ? "1=0" : filterStr;	// nothing ticked: no series
+                return first ? "1=0" : filterStr;	// nothing ticked: no series
             }
             catch (Exception ex)
             {

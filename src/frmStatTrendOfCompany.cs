@@ -500,13 +500,13 @@ namespace DormeVan.WinStat
 					return;
 
 				string filterString = string.Empty;
-				string validToFilter = string.Empty;
+				string dateFilter = string.Empty;
 				string jobStatusFilter = string.Empty;
 				string transitTypeFilter = string.Empty;
 				string transitModeFilter = string.Empty;
 				DateTime dtStartDate = Convert.ToDateTime(UDTEBeginTime.Value);
 				DateTime dtEndDate = Convert.ToDateTime(UDTEEndTime.Value);
-				validToFilter = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", dtStartDate, dtEndDate);
+				dateFilter = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", dtStartDate, dtEndDate);
 				jobStatusFilter = string.Format("{0}='{1}'", "JobStatusID", "Finish");
 				//处理业务类型条件
 				if (UOSTransitType.Value.ToString()== "All")
@@ -519,7 +519,7 @@ namespace DormeVan.WinStat
 				else
 					transitModeFilter = string.Format("{0}='{1}'", "TransitModeID",UOSTransitMode.Value.ToString());
 
-				filterString = string.Format("WHERE ({0}) AND ({1}) AND ({2}) AND ({3})",validToFilter,jobStatusFilter,transitTypeFilter,transitModeFilter);
+				filterString = string.Format("WHERE ({0}) AND ({1}) AND ({2}) AND ({3})",dateFilter,jobStatusFilter,transitTypeFilter,transitModeFilter);
 				dsStat = WebServicesLayer.GetTrendStat(filterString);
 				if (dsStat != null && dsStat.Tables["StatTrend"].Rows.Count > 0)
 				{

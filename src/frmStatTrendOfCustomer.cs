@@ -631,48 +631,48 @@ namespace DormeVan.WinStat
 			try
 			{
 				string strText = string.Empty;
-				bool flag = true;
+				bool first = true;
 				if (UCEJobAmount.Checked)
-					if (flag)
+					if (first)
 					{
 						strText = strText + "StatName='作业数'";
-						flag = false;
+						first = false;
 					}
 					else
 						strText = strText + " OR StatName='作业数'";
 				if (UCEContainerSumT.Checked)
-					if (flag)
+					if (first)
 					{
 						strText = strText + "StatName='T'";
-						flag = false;
+						first = false;
 					}
 					else
 						strText = strText + " OR StatName='T'";
 				if (UCEGrossWeight.Checked)
-					if (flag)
+					if (first)
 					{
 						strText = strText + "StatName='毛重'";
-						flag = false;
+						first = false;
 					}
 					else
 						strText = strText + " OR StatName='毛重'";
 				if (UCEMeasurement.Checked)
-					if (flag)
+					if (first)
 					{
 						strText = strText + "StatName='体积'";
-						flag = false;
+						first = false;
 					}
 					else
 						strText = strText + " OR StatName='体积'";
 				if (UCEGrossProfit.Checked)
-					if (flag)
+					if (first)
 					{
 						strText = strText + "StatName='毛利'";
-						flag = false;
+						first = false;
 					}
 					else
 						strText = strText + " OR StatName='毛利'";
-				return flag ? "1=0" : strText;	// nothing ticked: no series
+				return first ? "1=0" : strText;	// nothing ticked: no series
 			}
 			catch(Exception ex)
 			{

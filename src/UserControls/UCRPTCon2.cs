@@ -260,15 +260,15 @@ namespace DormeVan.WinStat.UserControls
 
 		public Hashtable GetFactorValues()
 		{
-			Hashtable base_t = new Hashtable() ;
-			base_t.Add("BegDate",this.UDTEBegDate.DateTime.ToString("yyyy-MM-dd"));
-			base_t.Add("EndDate",this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
-			base_t.Add("FundEndDate",this.UDTEFundEndDate.DateTime.ToString("yyyy-MM-dd"));
+			Hashtable factorValues = new Hashtable() ;
+			factorValues.Add("BegDate",this.UDTEBegDate.DateTime.ToString("yyyy-MM-dd"));
+			factorValues.Add("EndDate",this.UDTEEndDate.DateTime.ToString("yyyy-MM-dd 23:59:59"));
+			factorValues.Add("FundEndDate",this.UDTEFundEndDate.DateTime.ToString("yyyy-MM-dd"));
 			// Option set values are passed as they are; job status values are SQL condition text
 			// such as "1=1".
-			base_t.Add("DateManner",this.UOSDateManner.Value) ;
-			base_t.Add("JobStatusID",this.UOSJobStatus.Value) ;
-			return base_t ;
+			factorValues.Add("DateManner",this.UOSDateManner.Value) ;
+			factorValues.Add("JobStatusID",this.UOSJobStatus.Value) ;
+			return factorValues ;
 		}
 
 		public bool IsEmpty()

@@ -111,22 +111,22 @@ namespace DormeVan.WinStat.UserControls
 				string[] tmpStr = option.Split('(');
 				if( tmpStr.Length > 1 )
 				{
-					string selfAction = tmpStr[0];
-					string controlName = (tmpStr[1]).Replace(")", "");
+					string controlName = tmpStr[0];
+					string valueText = tmpStr[1].Replace(")", "");
 
 					foreach( Control tmpControl in this.Controls )
 					{
-						if( tmpControl.GetType() == typeof(Infragistics.Win.UltraWinEditors.UltraOptionSet) && tmpControl.Name == selfAction )
+						if( tmpControl.GetType() == typeof(Infragistics.Win.UltraWinEditors.UltraOptionSet) && tmpControl.Name == controlName )
 						{
-							string[] values = controlName.Split(':');
-							Infragistics.Win.UltraWinEditors.UltraOptionSet tmpControl1 =
+							string[] values = valueText.Split(':');
+							Infragistics.Win.UltraWinEditors.UltraOptionSet optionSet =
 								(Infragistics.Win.UltraWinEditors.UltraOptionSet)tmpControl;
 
-							if( values.Length != tmpControl1.Items.Count )
+							if( values.Length != optionSet.Items.Count )
 								continue;
 
 							for( int i = 0; i < values.Length; i++ )
-								tmpControl1.Items[i].DataValue = values[i];
+								optionSet.Items[i].DataValue = values[i];
 						}
 					}
 				}

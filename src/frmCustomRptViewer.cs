@@ -574,15 +574,15 @@ namespace DormeVan.WinStat
 				Helper.MsgInformation(condition);
 				string reportName = this.UCTemplate.ActiveRow.Cells["TemplateTypeID"].Text;
 				DataSet ds = null;
-				string tmple = null;
+				string templateFile = null;
 				switch(reportName)
 				{
 					case "StatJob":
                         ds = WebServicesLayer.GetStatJob(condition);
 						ProcessDataSet(ds);
-                        tmple = System.IO.Path.Combine(System.IO.Path.Combine(frmMain.startupPath, "Templates"), UCTemplate.Value.ToString() + ".rpx");
+                        templateFile = System.IO.Path.Combine(System.IO.Path.Combine(frmMain.startupPath, "Templates"), UCTemplate.Value.ToString() + ".rpx");
 						rpt = new DataDynamics.ActiveReports.ActiveReport();
-						rpt.LoadLayout(tmple);
+						rpt.LoadLayout(templateFile);
 						rpt.DataSource = ds;
 						rpt.DataMember = ds.Tables[0].TableName;
 						rpt.Run();
@@ -591,9 +591,9 @@ namespace DormeVan.WinStat
 					case "StatJobBal":
                         ds = WebServicesLayer.GetStatJobBalance(condition);
 						ProcessDataSet(ds);
-                        tmple = System.IO.Path.Combine(System.IO.Path.Combine(frmMain.startupPath, "Templates"), UCTemplate.Value.ToString() + ".rpx");
+                        templateFile = System.IO.Path.Combine(System.IO.Path.Combine(frmMain.startupPath, "Templates"), UCTemplate.Value.ToString() + ".rpx");
 						rpt = new DataDynamics.ActiveReports.ActiveReport();
-						rpt.LoadLayout(tmple);
+						rpt.LoadLayout(templateFile);
 						rpt.DataSource = ds;
 						rpt.DataMember = ds.Tables[0].TableName;
 						rpt.Run();
@@ -601,9 +601,9 @@ namespace DormeVan.WinStat
 						break;
 					default:
                         ds = WebServicesLayer.GetJobBalanceByCondition(condition);
-                        tmple = System.IO.Path.Combine(System.IO.Path.Combine(frmMain.startupPath, "Templates"), UCTemplate.Value.ToString() + ".rpx");
+                        templateFile = System.IO.Path.Combine(System.IO.Path.Combine(frmMain.startupPath, "Templates"), UCTemplate.Value.ToString() + ".rpx");
 						rpt = new DataDynamics.ActiveReports.ActiveReport();
-						rpt.LoadLayout(tmple);
+						rpt.LoadLayout(templateFile);
 						rpt.DataSource = ds;
 						rpt.DataMember = "JobBalance";
 						rpt.Run();

@@ -249,10 +249,10 @@ namespace DormeVan.WinStat.UserControls
 						if(ctl.GetType() != typeof(Infragistics.Win.UltraWinEditors.UltraOptionSet))continue;
 						if(ctl.Name != name)continue;
 						string[] vals = value.Split(':');
-						Infragistics.Win.UltraWinEditors.UltraOptionSet uocb = (Infragistics.Win.UltraWinEditors.UltraOptionSet)ctl;
-						if(vals.Length != uocb.Items.Count)continue;
+						Infragistics.Win.UltraWinEditors.UltraOptionSet optionSet = (Infragistics.Win.UltraWinEditors.UltraOptionSet)ctl;
+						if(vals.Length != optionSet.Items.Count)continue;
 						for(int i=0;i<vals.Length;i++)
-							uocb.Items[i].DataValue = vals[i] ;
+							optionSet.Items[i].DataValue = vals[i] ;
 					}
 				}
 			}

@@ -288,11 +288,11 @@ namespace DormeVan.WinStat.UserControls
 					{
 						if(c.GetType() == typeof(Infragistics.Win.UltraWinEditors.UltraOptionSet) && c.Name == controlname)
 						{
-							Infragistics.Win.UltraWinEditors.UltraOptionSet o1 = (Infragistics.Win.UltraWinEditors.UltraOptionSet)c;
-							if(Values.Length != o1.Items.Count)
+							Infragistics.Win.UltraWinEditors.UltraOptionSet optionSet = (Infragistics.Win.UltraWinEditors.UltraOptionSet)c;
+							if(Values.Length != optionSet.Items.Count)
 								continue;
 							for(int i = 0 ; i < Values.Length; i++)
-								o1.Items[i].DataValue = Values[i];
+								optionSet.Items[i].DataValue = Values[i];
 						}
 					}
 				}

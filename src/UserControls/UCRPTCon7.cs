@@ -147,13 +147,13 @@ namespace DormeVan.WinStat.UserControls
 					{
 						if(c.GetType() == typeof(UltraOptionSet) && c.Name == controlname)
 						{
-							UltraOptionSet o1 = (UltraOptionSet)c;
-							if(Values.Length != o1.Items.Count)
+							UltraOptionSet optionSet = (UltraOptionSet)c;
+							if(Values.Length != optionSet.Items.Count)
 							{
 								continue;
 							}
 							for(int i = 0 ; i < Values.Length; i++)
-								o1.Items[i].DataValue = Values[i];
+								optionSet.Items[i].DataValue = Values[i];
 						}
 					}
 				}

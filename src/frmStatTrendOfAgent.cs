@@ -567,13 +567,13 @@ namespace DormeVan.WinStat
                 }
 
                 string SqlString = string.Empty;
-                string SqlWhere = string.Empty;
+                string SqlAgent = string.Empty;
                 string SqlDateBetween = string.Empty;
                 string SqlJobStatus = string.Empty;
                 string SqlTransitType = string.Empty;
                 string SqlTransitMode = string.Empty;
                 string AgentID = this.UCAgent.Value.ToString();
-                SqlWhere = string.Format("{0}='{1}'", "AgentID", AgentID.Replace("'", "''"));
+                SqlAgent = string.Format("{0}='{1}'", "AgentID", AgentID.Replace("'", "''"));
                 System.DateTime takeBegin = System.Convert.ToDateTime(this.UDTEBeginTime.Value);
                 System.DateTime takeEnd = System.Convert.ToDateTime(this.UDTEEndTime.Value);
                 SqlDateBetween = string.Format("{0} BETWEEN '{1:yyyy-MM-dd}' AND '{2:yyyy-MM-dd} 23:59:59'", "SettleFlagDate", takeBegin, takeEnd);
@@ -586,7 +586,7 @@ namespace DormeVan.WinStat
                     SqlTransitMode = "1=1";
                 else
                     SqlTransitMode = string.Format("{0}='{1}'", "TransitModeID", this.UOSTransitMode.Value.ToString());
-                SqlString = string.Format("WHERE ({0}) AND ({1}) AND ({2}) AND ({3}) AND ({4})", SqlWhere, SqlDateBetween, SqlJobStatus, SqlTransitType, SqlTransitMode);
+                SqlString = string.Format("WHERE ({0}) AND ({1}) AND ({2}) AND ({3}) AND ({4})", SqlAgent, SqlDateBetween, SqlJobStatus, SqlTransitType, SqlTransitMode);
                 //权限
                 string strSecu = DormeVan.WinMain.Helper.GetSecuString(Name);
                 if (strSecu == "")
@@ -657,10 +657,10 @@ namespace DormeVan.WinStat
                 if (this.dsStat != null && dsStat.Tables["StatTrend"].Rows.Count > 0)
                 {
                     string SqlFilter = GetFilterString();
-                    System.Data.DataView chartDT = new DataView();
-                    chartDT.Table = dsStat.Tables["StatTrend"];
-                    chartDT.RowFilter = SqlFilter;
-                    this.UCChart.Data.DataSource = chartDT;
+                    System.Data.DataView chartView = new DataView();
+                    chartView.Table = dsStat.Tables["StatTrend"];
+                    chartView.RowFilter = SqlFilter;
+                    this.UCChart.Data.DataSource = chartView;
                     this.UCChart.Data.DataBind();
                     this.UGGrid.DataSource = dsStat.Tables["StatTrend"].DefaultView;
                     this.UGGrid.DataBind();

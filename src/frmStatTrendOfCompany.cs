@@ -477,10 +477,10 @@ namespace DormeVan.WinStat
 			try
 			{
 				DateTime sysDateTime = Helper.GetSysTime();
-				DateTime dtpStartDate = new DateTime(sysDateTime.AddMonths(-6).Year, sysDateTime.AddMonths(-6).Month, 1);
-				DateTime dtpEndDate = new DateTime(sysDateTime.Year, sysDateTime.Month, 1);
-				UDTEBeginTime.Value = dtpStartDate;
-				UDTEEndTime.Value = dtpEndDate;
+				DateTime startDate = new DateTime(sysDateTime.AddMonths(-6).Year, sysDateTime.AddMonths(-6).Month, 1);
+				DateTime endDate = new DateTime(sysDateTime.Year, sysDateTime.Month, 1);
+				UDTEBeginTime.Value = startDate;
+				UDTEEndTime.Value = endDate;
 				UOSTransitMode.Value = "All";
 				UOSTransitType.Value = "All";
 			}
